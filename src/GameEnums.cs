@@ -1,0 +1,28 @@
+/// <summary>
+/// Unity stores enum fields as integers, so keep the explicit values when reordering members.
+/// </summary>
+public enum AudioClipType {
+  Button = 0,
+  Coin = 1,
+  Score = 2,
+  GameOver = 3,
+  BuyItem = 4,
+  SelectItem = 5,
+  EarnCoin = 6,
+}
+
+public enum ControllerType {
+  Swipe = 0,
+  DPadLeft = 1,
+  DPadRight = 2,
+}
+
+public enum HeroType {
+  AI = 0,
+  Player = 1,
+}
+
+public enum AnalogType {
+  Left = 0,
+  Right = 1,
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+
+
+/// <summary>
+/// This class takes care of enabling/disabling the screen elements when
+/// the game is started/stop
+/// </summary>
+public class GameScreenController : MonoBehaviour 
+{
+    public GameObject Controllers;
+    public RectTransform LeaderBoard;
+
+    void Awake()
+    {
+    }
+}
