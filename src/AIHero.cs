@@ -29,6 +29,17 @@ public class AIHero : Hero
     private Vector3 nextPos;
 	private Vector2 currForce;
     private bool isRandom;
+
+    void OnEnable()
+    {
+        OnAIDead += AIHero_OnAIDead;
+    }
+
+    void OnDisable()
+    {
+        OnAIDead -= AIHero_OnAIDead;
+    }
+
     private void AIHero_OnAIDead(Vector3 position)
     {
         // Squared check against three hammer ranges. A range of 2 means within 6 units, so the

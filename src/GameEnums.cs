@@ -11,12 +11,6 @@ public enum AudioClipType {
   EarnCoin = 6,
 }
 
-public enum ControllerType {
-  Swipe = 0,
-  DPadLeft = 1,
-  DPadRight = 2,
-}
-
 public enum HeroType {
   AI = 0,
   Player = 1,
@@ -25,4 +19,16 @@ public enum HeroType {
 public enum AnalogType {
   Left = 0,
   Right = 1,
+}
+
+public enum SpawnEdge {
+  Up = 0,
+  Down = 1,
+  Left = 2,
+  Right = 3,
+}
+
+public enum ToggleMode {
+  On = 0,
+  Off = 1,
 }

@@ -29,7 +29,7 @@ public class LoadingScreen : MonoBehaviour
 	/// </summary>
 	public void Handle_OnScreenChange(UIScreenType current, UIScreenType previous)
 	{
-        if (current == UIScreenType.Loading && previous == UIScreenType.MainMenu)
+        if (current == UIScreenType.Loading && previous == UIScreenType.Main)
 		{
             text.text = LanguageHandler.language.loading.locating;
 

@@ -23,6 +23,8 @@ public class NotificationHandler : MonoBehaviour
         // Notifications arriving while the app is in the foreground are shown as system
         // notifications.
         OneSignal.StartInit("YOUR_ONESIGNAL_APP_ID", "YOUR_GOOGLE_PROJECT_NUMBER")
+        .HandleNotificationReceived(HandleNotificationReceived)
+        .HandleNotificationOpened(HandleNotificationOpened)
         .InFocusDisplaying(OneSignal.OSInFocusDisplayOption.Notification)
         .EndInit();
     }

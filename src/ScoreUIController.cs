@@ -78,6 +78,9 @@ public class ScoreUIController : MonoBehaviour
                     playerInfo.ShowItem((i + 1) + "." + scoreList[i].name, scoreList[i].score, orange, true);
                 }
 
+                // Zooms the camera out as the player's score grows.
+                SetCameraSize(scoreList[i].score);
+
                 found = true;
             }
         }

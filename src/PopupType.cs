@@ -1,0 +1,9 @@
+/// <summary>
+/// None closes every popup.
+/// </summary>
+public enum PopupType
+{
+    None,
+    Tutorial,
+    ShareScreenshot
+}

@@ -1,0 +1,43 @@
+// Stand-in for Unity's animation components: Animator (states played by name, float parameters) and the legacy Animation.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    /// <summary>Remembers the last state played and the float parameters set; a copy starts fresh.</summary>
+    public class Animator : Behaviour
+    {
+        [NonSerialized] string state;
+        readonly Dictionary<string, float> floats = new Dictionary<string, float>();
+
+        public void Play(string stateName) { state = stateName; }
+
+        public void SetFloat(string name, float value) { floats[name] = value; }
+
+        public float GetFloat(string name)
+        {
+            float value;
+            return floats.TryGetValue(name, out value) ? value : 0f;
+        }
+
+        internal override string Describe() { return "animator " + (state ?? "none"); }
+    }
+
+    /// <summary>Playing from Play until Stop, while the component is active and enabled.</summary>
+    public class Animation : Behaviour
+    {
+        [NonSerialized] bool playing;
+
+        public bool isPlaying { get { return playing && isActiveAndEnabled; } }
+
+        public bool Play()
+        {
+            playing = true;
+            return true;
+        }
+
+        public void Stop() { playing = false; }
+
+        internal override string Describe() { return "animation " + (isPlaying ? "playing" : "stopped"); }
+    }
+}
