@@ -15,9 +15,6 @@ public class GameScreenController : MonoBehaviour
     {
         GameManager.OnGameStart += GameManager_OnGameStart;
         GameManager.OnGameEnd += GameManager_OnGameEnd;
-
-        // Hidden until a game starts.
-        GameManager_OnGameEnd();
     }
 
     /// <summary>

@@ -11,7 +11,7 @@ public struct LanguageWrapper
     public Language[] languages;
 
     [System.Serializable]
-    public struct Language
+    public class Language
     {
         public string name;
         public MenuTexts menu;

@@ -61,6 +61,8 @@ public static class MNP
         showing = false;
         Device.Print("preloader", "hidden");
     }
+
+    internal static void Reset() { showing = false; }
 }
 
 public static class AndroidSocialGate
@@ -72,6 +74,8 @@ public static class AndroidSocialGate
     {
         if (OnShareIntentCallback != null) OnShareIntentCallback(success, package);
     }
+
+    internal static void Reset() { OnShareIntentCallback = null; }
 }
 
 public static class UM_ShareUtility

@@ -101,7 +101,7 @@ public class OneSignal
     {
         if (last == null)
         {
-            Device.Print("notification", "no notification to open");
+            Device.Print("notification", "nothing to open");
             return;
         }
         OSNotification notification = last;

@@ -300,6 +300,7 @@ namespace StandIn
             Time.time += Time.deltaTime;
             Time.unscaledTime += FrameTime;
             Time.realtimeSinceStartup += FrameTime;
+            RenderTexture.active = null;
 
             Physics2D.Simulate(Time.deltaTime);
             foreach (Component c in components.ToArray())
@@ -375,6 +376,7 @@ namespace StandIn
             Time.timeScale = 1;
             AudioListener.volume = 1;
             GUI.Labels.Clear();
+            RenderTexture.active = null;
             UnityEngine.Random.InitState(seed);
             Application.persistentDataPath = dataFolder;
             PlayerPrefs.Load();
@@ -517,23 +519,33 @@ namespace StandIn
                 if (c is MonoBehaviour b && b.awoken && !b.destroyed && b.gameObject.activeInHierarchy) Send(b, "OnApplicationPause", pause);
         }
 
-        /// <summary>What the screen shows: the UI under NAME (the whole screen without a name), and the GUI labels.</summary>
+        /// <summary>What the screen shows: the UI under NAME (the whole UI without a name), and the GUI labels.
+        /// A screen or popup whose animator has not played "Show" last is hidden, and so is what it holds.</summary>
         static void Show(string name)
         {
             Out.WriteLine("== show" + (name == null ? string.Empty : " " + name) + " ==");
             IEnumerable<GameObject> tops = name == null ? Objects().Where(o => o.transform.parent == null) : Named(name);
-            foreach (GameObject top in tops)
-                Tree(top, true, o =>
-                {
-                    if (name == null && !(o.transform is RectTransform)) return;
-                    foreach (Component c in o.components)
-                    {
-                        if (c is Behaviour b && !b.enabled_) continue;
-                        string d = c.Describe();
-                        if (d != null) Out.WriteLine("  " + Path(o) + ": " + d);
-                    }
-                });
+            foreach (GameObject top in tops) ShowTree(top, name == null);
             if (name == null) foreach (string label in GUI.Labels) Out.WriteLine("  GUI label: " + label);
+        }
+
+        static void ShowTree(GameObject o, bool uiOnly)
+        {
+            if (!o.activeSelf) return;
+            Animator animator = o.GetComponent<Animator>();
+            if (animator != null && animator.enabled && animator.State != "Show")
+            {
+                Out.WriteLine("  " + Path(o) + ": hidden");
+                return;
+            }
+            if (!uiOnly || o.transform is RectTransform)
+                foreach (Component c in o.components)
+                {
+                    if ((c is Behaviour b && !b.enabled_) || c is Animator || (c is Image i && i.sprite == null && i.color == Color.white)) continue;
+                    string d = c.Describe();
+                    if (d != null) Out.WriteLine("  " + Path(o) + ": " + d);
+                }
+            foreach (Transform child in o.transform.children.ToArray()) ShowTree(child.gameObject, uiOnly);
         }
 
         static string Path(GameObject o)

@@ -10,6 +10,8 @@ namespace UnityEngine
         [NonSerialized] string state;
         readonly Dictionary<string, float> floats = new Dictionary<string, float>();
 
+        internal string State { get { return state; } }
+
         public void Play(string stateName) { state = stateName; }
 
         public void SetFloat(string name, float value) { floats[name] = value; }

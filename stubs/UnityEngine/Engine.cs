@@ -202,7 +202,7 @@ namespace UnityEngine
         static Sprite LoadSprite(string file)
         {
             byte[] head = new byte[24];
-            using (FileStream fs = File.OpenRead(file)) fs.Read(head, 0, head.Length);
+            using (FileStream fs = File.OpenRead(file)) fs.ReadAtLeast(head, head.Length, false);
             int w = Math.Max(1, (head[16] << 24) | (head[17] << 16) | (head[18] << 8) | head[19]);
             int h = Math.Max(1, (head[20] << 24) | (head[21] << 16) | (head[22] << 8) | head[23]);
             string stem = Path.GetFileNameWithoutExtension(file);
@@ -320,7 +320,7 @@ namespace UnityEngine
         {
             for (Type t = type; t != null && !engineBases.Contains(t); t = t.BaseType)
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if (!f.IsNotSerialized && !f.IsInitOnly && (f.IsPublic || f.IsDefined(typeof(SerializeField), false))
+                    if (!f.IsDefined(typeof(NonSerializedAttribute), false) && !f.IsInitOnly && (f.IsPublic || f.IsDefined(typeof(SerializeField), false))
                         && !typeof(Delegate).IsAssignableFrom(f.FieldType) && !typeof(Object).IsAssignableFrom(f.FieldType))
                         yield return f;
         }

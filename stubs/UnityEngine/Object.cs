@@ -317,7 +317,7 @@ namespace UnityEngine
 
         internal static bool IsSerialized(FieldInfo f, bool builtIn)
         {
-            if (f.IsNotSerialized || f.IsInitOnly || typeof(Delegate).IsAssignableFrom(f.FieldType)) return false;
+            if (f.IsDefined(typeof(NonSerializedAttribute), false) || f.IsInitOnly || typeof(Delegate).IsAssignableFrom(f.FieldType)) return false;
             return builtIn || f.IsPublic || f.IsDefined(typeof(SerializeField), false);
         }
 

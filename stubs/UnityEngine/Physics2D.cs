@@ -214,16 +214,15 @@ namespace UnityEngine
         /// <summary>
         /// One step, run once a frame before Update: moves the bodies, solves the distance joints, then
         /// sends OnTriggerEnter2D / OnTriggerExit2D for trigger pairs that began or stopped touching.
+        /// While time stands still (dt 0) nothing steps, as Unity runs no physics step then.
         /// </summary>
         internal static void Simulate(float dt)
         {
-            if (dt > 0)
-            {
-                foreach (Rigidbody2D body in Object.FindObjectsOfType<Rigidbody2D>()) Integrate(body, dt);
-                foreach (DistanceJoint2D joint in Object.FindObjectsOfType<DistanceJoint2D>())
-                    if (joint.enabled) joint.Solve();
-            }
-            UpdateTriggers();
+            if (dt <= 0) return;
+            foreach (Rigidbody2D body in Object.FindObjectsOfType<Rigidbody2D>()) Integrate(body, dt);
+            foreach (DistanceJoint2D joint in Object.FindObjectsOfType<DistanceJoint2D>())
+                if (joint.enabled) joint.Solve();
+            UpdateTriggers(Array.FindAll(Object.FindObjectsOfType<Collider2D>(), c => c.enabled));
         }
 
         static void Integrate(Rigidbody2D body, float dt)
@@ -238,28 +237,38 @@ namespace UnityEngine
             if (body.velocity_.x != 0 || body.velocity_.y != 0) body.position = body.position + body.velocity_ * dt;
         }
 
-        static void UpdateTriggers()
+        static void UpdateTriggers(Collider2D[] colliders)
         {
-            Collider2D[] colliders = Array.FindAll(Object.FindObjectsOfType<Collider2D>(), c => c.enabled);
-            Collider2D.Shape[] shapes = new Collider2D.Shape[colliders.Length];
-            Rigidbody2D[] bodies = new Rigidbody2D[colliders.Length];
-            for (int i = 0; i < colliders.Length; i++)
+            int count = colliders.Length;
+            Collider2D.Shape[] shapes = new Collider2D.Shape[count];
+            int[] body = new int[count];
+            bool[] trigger = new bool[count];
+            float[] minX = new float[count], maxX = new float[count], minY = new float[count], maxY = new float[count];
+            for (int i = 0; i < count; i++)
             {
-                shapes[i] = colliders[i].GetShape();
-                bodies[i] = colliders[i].attachedRigidbody;
+                Collider2D.Shape s = shapes[i] = colliders[i].GetShape();
+                Rigidbody2D rb = colliders[i].attachedRigidbody;
+                body[i] = rb == null ? 0 : rb.GetInstanceID();
+                trigger[i] = colliders[i].isTrigger_;
+                float hx = s.circle ? s.radius : s.half.x, hy = s.circle ? s.radius : s.half.y;
+                minX[i] = s.center.x - hx;
+                maxX[i] = s.center.x + hx;
+                minY[i] = s.center.y - hy;
+                maxY[i] = s.center.y + hy;
             }
 
-            // Each collider on a body is tested against every collider; a pair of two bodied colliders is seen twice.
+            // Each collider on a body is tested against every other collider (a pair of two bodied
+            // colliders once), first by bounding boxes, then by shape.
             List<Contact> now = new List<Contact>();
             HashSet<long> seen = new HashSet<long>();
-            for (int i = 0; i < colliders.Length; i++)
+            for (int i = 0; i < count; i++)
             {
-                if (bodies[i] == null) continue;
-                for (int j = 0; j < colliders.Length; j++)
+                if (body[i] == 0) continue;
+                for (int j = 0; j < count; j++)
                 {
-                    if (i == j || (!colliders[i].isTrigger_ && !colliders[j].isTrigger_)) continue;
-                    if (bodies[j] != null && i > j) continue;
-                    if (ReferenceEquals(bodies[i], bodies[j]) || !shapes[i].Overlaps(shapes[j])) continue;
+                    if (i == j || body[i] == body[j] || (body[j] != 0 && i > j) || (!trigger[i] && !trigger[j])) continue;
+                    if (minX[i] >= maxX[j] || minX[j] >= maxX[i] || minY[i] >= maxY[j] || minY[j] >= maxY[i]) continue;
+                    if (!shapes[i].Overlaps(shapes[j])) continue;
                     long key = Key(colliders[i], colliders[j]);
                     if (seen.Add(key)) now.Add(new Contact { a = colliders[i], b = colliders[j], key = key });
                 }
