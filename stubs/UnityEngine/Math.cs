@@ -227,7 +227,7 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>Seeded from GAME_SEED (or by the host), so a run repeats.</summary>
+    /// <summary>Seeded from GAME_SEED (0 when unset, or by the host), so a run repeats.</summary>
     public static class Random
     {
         static System.Random rng = new System.Random(SeedFromEnvironment());
@@ -235,7 +235,7 @@ namespace UnityEngine
         static int SeedFromEnvironment()
         {
             int seed;
-            return int.TryParse(Environment.GetEnvironmentVariable("GAME_SEED"), out seed) ? seed : Environment.TickCount;
+            return int.TryParse(Environment.GetEnvironmentVariable("GAME_SEED"), out seed) ? seed : 0;
         }
 
         public static void InitState(int seed) { rng = new System.Random(seed); }
