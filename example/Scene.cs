@@ -121,7 +121,6 @@ public static class Scene
 
         GameObject pause = AddScreen("PauseScreen", canvas, UIScreenType.Pause);
         AddButton(pause, "Resume", events.ResumeGame);
-        AddButton(pause, "PauseMenu", events.BackToMenu);
 
         // Game over
         GameObject over = AddScreen("GameOver", canvas, UIScreenType.GameOver);

@@ -62,6 +62,12 @@ public class GameManager : MonoBehaviour
         }
     }
 
+    void OnDestroy()
+    {
+        PlayerHero.OnPlayerDied -= PlayerHero_OnPlayerDied;
+        PlayerHero.OnPlayerBorn -= PlayerHero_OnPlayerBorn;
+    }
+
 	void Start ()
     {
         PlayerHero.OnPlayerDied += new PlayerHero.PlayerDieEvent(PlayerHero_OnPlayerDied);

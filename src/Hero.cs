@@ -71,6 +71,7 @@ public class Hero : MonoBehaviour
     public virtual void Die()
     {
         SetDead(true);
+        PlayAddon2(false);
         GameManager.instance.GenerateSquarecik(Point, transform.position);
         GameManager.instance.MakeDead(index);
     }

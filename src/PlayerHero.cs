@@ -34,6 +34,7 @@ public class PlayerHero : Hero
         base.Born(index, name, point, position, color, respawn);
 
         Values.instance.PlayerIndex = index;
+        ScoreManager.instance.LastListTime = 0;
         FollowingCamera.instance.target = transform;
 
         if (OnPlayerBorn != null)

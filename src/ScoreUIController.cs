@@ -100,12 +100,13 @@ public class ScoreUIController : MonoBehaviour
 
     /// <summary>
     /// Picks the zoom step for a score: the first threshold at or above the score chooses step i.
-    /// For example, min 5, max 10, four thresholds gives a step of 1.25, so i = 2 gives size 7.5.
+    /// For example, min 5, max 10, four thresholds gives a step of 1.25, so i = 2 gives size 7.5; a
+    /// score above every threshold gets the maximum size.
     /// </summary>
     private void SetCameraSize(int score)
     {
         // Calculate new camera size
-        float newSize = Values.instance.MinimumCameraSize;
+        float newSize = Values.instance.MaximumCameraSize;
         float[] resizeValues = Values.instance.CameraResizeValues;
 
         // Set total range

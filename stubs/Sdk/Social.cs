@@ -96,13 +96,15 @@ namespace UnityEngine.SocialPlatforms
         public void ReportScore(long score, string board, Action<bool> callback)
         {
             bool sent = user.authenticated && !string.IsNullOrEmpty(board);
-            if (sent)
+            long best;
+            // A score that is no better than the board's best changes nothing a person sees.
+            if (sent && (!bestScores.TryGetValue(board, out best) || score > best))
             {
-                long best;
-                if (!bestScores.TryGetValue(board, out best) || score > best) bestScores[board] = score;
+                bestScores[board] = score;
                 Device.Print("leaderboard", "score " + score + " sent to " + board);
+                Trace("score " + score + " for board " + board + " sent");
             }
-            Trace("score " + score + " for board " + (board ?? "(none)") + (sent ? " sent" : " not sent"));
+            if (!sent) Trace("score " + score + " for board " + (board ?? "(none)") + " not sent");
             if (callback != null) callback(sent);
         }
 
