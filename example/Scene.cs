@@ -289,6 +289,7 @@ public static class Scene
         Toggle toggle = go.AddComponent<Toggle>();
         toggle.group = group;
         title = Label(go.transform, "Title", string.Empty);
+        title.color = new Color(1f, 1f, 1f, 0.5f);
         ((RectTransform)title.transform).anchoredPosition = new Vector2(0, -150);
         return toggle;
     }

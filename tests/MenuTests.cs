@@ -118,6 +118,7 @@ public class MenuTests : GameTest
     public void AddonsClearTheSkinChoiceAndStayUnlocked()
     {
         SkinListView list = Object.FindObjectOfType<SkinListView>();
+        string skin = list.skinItemViewList[3].skinImage.sprite.name;
         Do("click Skin(Clone) 3", "click AddonOne", "click AddonTwo");
         Assert.Equal(string.Empty, SkinHandler.instance.SelectedSkin);
         Assert.Equal("addon_crown", SkinHandler.instance.SelectedAddonOne);
@@ -128,6 +129,7 @@ public class MenuTests : GameTest
         Relaunch();
         Assert.Equal(new[] { "addon_crown" }, SkinHandler.instance.OpenedAddonOnes);
         Assert.Equal(new[] { "addon_wings" }, SkinHandler.instance.OpenedAddonTwos);
+        Assert.Contains(skin, SkinHandler.instance.OpenedSkins);
         Assert.DoesNotContain(Object.FindObjectOfType<SkinListView>().skinItemViewList, cell => cell.selected.activeSelf);
     }
 

@@ -263,6 +263,9 @@ public class ServiceTests : GameTest
         Do("click Reload", "wait 0.1");
         Assert.NotSame(before, GameManager.instance);
         Assert.Equal(UIScreenType.Main, UIScreenController.instance.CurrentScreenType);
+        Strike(LiveAIs()[0], Play());
+        Assert.Equal(UIScreenType.GameOver, UIScreenController.instance.CurrentScreenType);
+        Assert.DoesNotContain("[error]", Printed);
     }
 
     [Fact]
