@@ -9,7 +9,7 @@ namespace DG.Tweening
 
     public delegate void DOSetter<in T>(T pNewValue);
 
-    public enum LoopType { Restart, Yoyo, Incremental }
+    public enum LoopType { Restart, Yoyo }
 
     /// <summary>A running tween. Values are carried as three floats so one type serves floats and vectors.</summary>
     public class Tweener
@@ -35,10 +35,9 @@ namespace DG.Tweening
             this.duration = duration;
         }
 
-        /// <summary>loops = -1 repeats forever. Only takes effect before the tween has started.</summary>
+        /// <summary>loops = -1 repeats forever.</summary>
         public Tweener SetLoops(int loops, LoopType loopType)
         {
-            if (started) return this;
             this.loops = loops == 0 ? 1 : loops;
             this.loopType = loopType;
             return this;
@@ -67,19 +66,8 @@ namespace DG.Tweening
 
         Vector3 At(int loop, float t)
         {
-            switch (loopType)
-            {
-                case LoopType.Yoyo:
-                    return loop % 2 == 0 ? Lerp(start, end, t) : Lerp(end, start, t);
-                case LoopType.Incremental:
-                    Vector3 step = new Vector3((end.x - start.x) * loop, (end.y - start.y) * loop, (end.z - start.z) * loop);
-                    return Lerp(Add(start, step), Add(end, step), t);
-                default:
-                    return Lerp(start, end, t);
-            }
+            return loopType == LoopType.Yoyo && loop % 2 == 1 ? Lerp(end, start, t) : Lerp(start, end, t);
         }
-
-        static Vector3 Add(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
 
         // Written as a*(1-t) + b*t so that t = 1 gives exactly b.
         static Vector3 Lerp(Vector3 a, Vector3 b, float t)

@@ -37,20 +37,17 @@ namespace Facebook.Unity
 
         public static void ActivateApp()
         {
-            RequireInit("ActivateApp");
             Device.Print("facebook", "app activated");
         }
 
         /// <summary>The link the app was opened with, from GAME_APP_LINK.</summary>
         public static void GetAppLink(FacebookDelegate<IAppLinkResult> callback)
         {
-            RequireInit("GetAppLink");
             FetchLink("app link", "GAME_APP_LINK", callback);
         }
 
         public static void LogAppEvent(string logEvent, float? valueToSum = null, Dictionary<string, object> parameters = null)
         {
-            RequireInit("LogAppEvent");
             StringBuilder line = new StringBuilder("event ").Append(logEvent);
             if (valueToSum.HasValue) line.Append(", value ").Append(valueToSum.Value.ToString(CultureInfo.InvariantCulture));
             if (parameters != null && parameters.Count > 0)
@@ -71,7 +68,6 @@ namespace Facebook.Unity
             /// <summary>The link of the ad that led to the install, from GAME_DEFERRED_APP_LINK.</summary>
             public static void FetchDeferredAppLinkData(FacebookDelegate<IAppLinkResult> callback = null)
             {
-                RequireInit("FetchDeferredAppLinkData");
                 FetchLink("deferred app link", "GAME_DEFERRED_APP_LINK", callback);
             }
         }
@@ -86,11 +82,6 @@ namespace Facebook.Unity
             string url = Environment.GetEnvironmentVariable(variable);
             Device.Print("facebook", what + ": " + (string.IsNullOrEmpty(url) ? "none" : url));
             if (callback != null) callback(new AppLinkResult(url));
-        }
-
-        static void RequireInit(string method)
-        {
-            if (!IsInitialized) throw new InvalidOperationException("FB." + method + " called before FB.Init");
         }
     }
 }

@@ -30,7 +30,7 @@ public class MobileNativeRateUs
 
     public void SetAndroidAppUrl(string url) { androidAppUrl = url; }
 
-    /// <summary>Shows the dialog; choosing the first button also opens the store page set with SetAndroidAppUrl.</summary>
+    /// <summary>Shows the dialog; the buttons answer RATED, REMIND and DECLINED in the order given.</summary>
     public void Start()
     {
         string[] labels = { yes, later, no };
@@ -39,7 +39,6 @@ public class MobileNativeRateUs
             int index = Array.IndexOf(labels, answer);
             if (index < 0) return;
             MNDialogResult result = index == 0 ? MNDialogResult.RATED : index == 1 ? MNDialogResult.REMIND : MNDialogResult.DECLINED;
-            if (result == MNDialogResult.RATED && !string.IsNullOrEmpty(androidAppUrl)) Application.OpenURL(androidAppUrl);
             if (OnComplete != null) OnComplete(result);
         });
     }
@@ -61,8 +60,6 @@ public static class MNP
         showing = false;
         Device.Print("preloader", "hidden");
     }
-
-    internal static void Reset() { showing = false; }
 }
 
 public static class AndroidSocialGate
@@ -74,8 +71,6 @@ public static class AndroidSocialGate
     {
         if (OnShareIntentCallback != null) OnShareIntentCallback(success, package);
     }
-
-    internal static void Reset() { OnShareIntentCallback = null; }
 }
 
 public static class UM_ShareUtility

@@ -20,7 +20,6 @@ namespace MovementEffects
         /// <summary>Runs the first step now; each yielded value is the game time at which the next step may run.</summary>
         public static IEnumerator<float> RunCoroutine(IEnumerator<float> coroutine)
         {
-            if (coroutine == null) return null;
             Routine r = new Routine { steps = coroutine };
             if (Step(r)) routines.Add(r);
             return coroutine;

@@ -295,10 +295,8 @@ namespace StandIn
         public static void Step()
         {
             Time.frameCount++;
-            Time.unscaledDeltaTime = FrameTime;
             Time.deltaTime = FrameTime * Time.timeScale;
             Time.time += Time.deltaTime;
-            Time.unscaledTime += FrameTime;
             Time.realtimeSinceStartup += FrameTime;
             RenderTexture.active = null;
 
@@ -371,7 +369,7 @@ namespace StandIn
             paused = false;
             drag = null;
             Input.touchList.Clear();
-            Time.time = Time.unscaledTime = Time.realtimeSinceStartup = 0;
+            Time.time = Time.realtimeSinceStartup = 0;
             Time.frameCount = 0;
             Time.timeScale = 1;
             AudioListener.volume = 1;

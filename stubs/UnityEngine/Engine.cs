@@ -17,8 +17,6 @@ namespace UnityEngine
     {
         public static float time { get; internal set; }
         public static float deltaTime { get; internal set; }
-        public static float unscaledTime { get; internal set; }
-        public static float unscaledDeltaTime { get; internal set; }
         public static float realtimeSinceStartup { get; internal set; }
         public static int frameCount { get; internal set; }
         public static float timeScale = 1f;
@@ -30,14 +28,10 @@ namespace UnityEngine
         public static int height { get; internal set; } = 1280;
     }
 
-    public enum RuntimePlatform { Android, IPhonePlayer, WindowsEditor }
-
     public static class Application
     {
         public static string identifier { get; internal set; } = "com.example.game";
         public static string productName { get; internal set; } = "Game";
-        public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
-        public static bool isEditor { get { return false; } }
 
         /// <summary>GAME_DATA_DIR, or a folder under the user's local data.</summary>
         public static string persistentDataPath
@@ -151,8 +145,6 @@ namespace UnityEngine
         public static string GetString(string key, string defaultValue) { return Values.TryGetValue(key, out object v) && v is string s ? s : defaultValue; }
         public static bool HasKey(string key) { return Values.ContainsKey(key); }
         public static void DeleteKey(string key) { dirty |= Values.Remove(key); }
-        public static void DeleteAll() { Values.Clear(); dirty = true; }
-        public static void Save() { Flush(); }
     }
 
     public class TextAsset : Object
@@ -177,8 +169,6 @@ namespace UnityEngine
             }
             return null;
         }
-
-        public static T Load<T>(string path) where T : Object { return Load(path) as T; }
 
         public static T[] LoadAll<T>(string path) where T : Object
         {
@@ -217,7 +207,6 @@ namespace UnityEngine
     {
         public static void Log(object message) { Device.Print("log", message == null ? "Null" : message.ToString()); }
         public static void LogWarning(object message) { Device.Print("log", message == null ? "Null" : message.ToString()); }
-        public static void LogError(object message) { Device.Print("error", message == null ? "Null" : message.ToString()); }
     }
 
     public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }

@@ -190,13 +190,6 @@ namespace UnityEngine
             }
             return default(T);
         }
-
-        public static GameObject Find(string name)
-        {
-            foreach (GameObject go in Host.Objects())
-                if (go.name == name && go.activeInHierarchy) return go;
-            return null;
-        }
     }
 
     public class Component : Object
@@ -247,8 +240,6 @@ namespace UnityEngine
         public void StopCoroutine(IEnumerator routine) { Host.StopCoroutine(this, routine); }
 
         public void StopCoroutine(Coroutine routine) { Host.StopCoroutine(routine); }
-
-        public void StopAllCoroutines() { Host.StopCoroutines(this); }
 
         public static void print(object message) { Debug.Log(message); }
     }

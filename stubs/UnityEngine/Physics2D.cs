@@ -22,8 +22,6 @@ namespace UnityEngine
         [NonSerialized] internal Vector2 velocity_;
         [NonSerialized] internal Vector2 force;
 
-        public RigidbodyType2D bodyType { get { return bodyType_; } set { bodyType_ = value; } }
-
         public bool isKinematic
         {
             get { return bodyType_ == RigidbodyType2D.Kinematic; }

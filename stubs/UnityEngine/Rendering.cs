@@ -20,7 +20,6 @@ namespace UnityEngine
 
         internal Texture(int width, int height)
         {
-            if (width <= 0 || height <= 0) throw new ArgumentException("Texture size must be positive: " + width + "x" + height);
             width_ = width;
             height_ = height;
             pixels = new Color[width * height];
@@ -107,13 +106,6 @@ namespace UnityEngine
 
         public Color[] GetPixels() { return (Color[])pixels.Clone(); }
 
-        public void SetPixels(Color[] colors)
-        {
-            if (colors == null || colors.Length < pixels.Length)
-                throw new ArgumentException("SetPixels called with invalid number of pixels in the array");
-            for (int i = 0; i < pixels.Length; i++) pixels[i] = Store(colors[i]);
-        }
-
         /// <summary>Copies the CPU pixels to the graphics card (mipmaps are not kept).</summary>
         public void Apply(bool updateMipmaps = true, bool makeNoLongerReadable = false)
         {
@@ -123,7 +115,6 @@ namespace UnityEngine
         /// <summary>New size; the old contents are lost, as in Unity.</summary>
         public bool Resize(int width, int height)
         {
-            if (width <= 0 || height <= 0) return false;
             width_ = width;
             height_ = height;
             pixels = new Color[width * height];
@@ -323,10 +314,6 @@ namespace UnityEngine
         /// <summary>pivot is given as a fraction of the rect (0,0 bottom-left, 1,1 top-right).</summary>
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
         {
-            if (texture == null) throw new ArgumentNullException("texture");
-            if (rect.x < 0 || rect.y < 0 || rect.width <= 0 || rect.height <= 0 || rect.xMax > texture.width || rect.yMax > texture.height)
-                throw new ArgumentException(string.Format(CultureInfo.InvariantCulture, "Could not create sprite ({0}, {1}, {2}, {3}) from a {4}x{5} texture.",
-                    rect.x, rect.y, rect.width, rect.height, texture.width, texture.height));
             return new Sprite { texture_ = texture, rect_ = rect, pivot_ = new Vector2(pivot.x * rect.width, pivot.y * rect.height) };
         }
 

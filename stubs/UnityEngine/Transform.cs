@@ -17,19 +17,17 @@ namespace UnityEngine
 
         public Transform root { get { Transform t = this; while (t.parentTransform != null) t = t.parentTransform; return t; } }
 
+        public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
+
         public int childCount { get { return children.Count; } }
 
         public Transform GetChild(int index) { return children[index]; }
-
-        public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
 
         public Vector3 localPosition { get { return localPosition_; } set { localPosition_ = value; } }
 
         public Vector3 localScale { get { return localScale_; } set { localScale_ = value; } }
 
         public Quaternion rotation { get { return Quaternion.identity; } set { } }
-
-        public Quaternion localRotation { get { return Quaternion.identity; } set { } }
 
         public Vector3 lossyScale
         {
@@ -65,27 +63,11 @@ namespace UnityEngine
             StandIn.Host.Reparented(gameObject, was);
         }
 
-        public void SetAsFirstSibling() { MoveSibling(0); }
-
-        public void SetAsLastSibling() { MoveSibling(int.MaxValue); }
-
-        public void SetSiblingIndex(int index) { MoveSibling(index); }
-
-        public int GetSiblingIndex() { return parentTransform == null ? 0 : parentTransform.children.IndexOf(this); }
-
-        void MoveSibling(int index)
+        public void SetAsFirstSibling()
         {
             if (parentTransform == null) return;
-            List<Transform> list = parentTransform.children;
-            list.Remove(this);
-            list.Insert(Math.Min(index, list.Count), this);
-        }
-
-        public Transform Find(string name)
-        {
-            foreach (Transform child in children)
-                if (child.name == name) return child;
-            return null;
+            parentTransform.children.Remove(this);
+            parentTransform.children.Insert(0, this);
         }
 
         internal virtual void CopyLocal(Transform from)

@@ -77,10 +77,7 @@ namespace UnityEngine.UI
         public ToggleEvent onValueChanged = new ToggleEvent();
         internal bool isOn_;
 
-        /// <summary>
-        /// Unity's rule: a toggle turned on inside a group (while active) first turns the group's others off;
-        /// in a group that does not allow switching off, the last toggle on stays on. Then onValueChanged is raised.
-        /// </summary>
+        /// <summary>A toggle turned on inside a group (while active) first turns the group's others off; then onValueChanged is raised.</summary>
         public bool isOn
         {
             get { return isOn_; }
@@ -88,16 +85,10 @@ namespace UnityEngine.UI
             {
                 if (isOn_ == value) return;
                 isOn_ = value;
-                if (InGroup() && (isOn_ || (!group.AnyTogglesOn() && !group.allowSwitchOff)))
-                {
-                    isOn_ = true;
-                    group.NotifyToggleOn(this);
-                }
+                if (isOn_ && group != null && isActiveAndEnabled) group.NotifyToggleOn(this);
                 onValueChanged.Invoke(isOn_);
             }
         }
-
-        bool InGroup() { return group != null && isActiveAndEnabled; }
 
         internal override string Describe() { return "toggle " + (isOn_ ? "on" : "off"); }
     }
@@ -105,20 +96,11 @@ namespace UnityEngine.UI
     /// <summary>Its members are the enabled toggles on active objects whose group is this one.</summary>
     public class ToggleGroup : Behaviour
     {
-        public bool allowSwitchOff;
-
-        internal Toggle[] Members()
-        {
-            return Array.FindAll(FindObjectsOfType<Toggle>(), t => t.enabled && t.group == this);
-        }
-
         internal void NotifyToggleOn(Toggle toggle)
         {
-            foreach (Toggle t in Members())
-                if (t != toggle) t.isOn = false;
+            foreach (Toggle t in FindObjectsOfType<Toggle>())
+                if (t.enabled && t.group == this && t != toggle) t.isOn = false;
         }
-
-        public bool AnyTogglesOn() { return Array.Exists(Members(), t => t.isOn); }
     }
 
     public class GridLayoutGroup : Behaviour
