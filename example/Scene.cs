@@ -309,10 +309,13 @@ public static class Scene
         GameObject background = UI(name + "Background", parent, 300, 300);
         ((RectTransform)background.transform).anchoredPosition = new Vector2(x, 0);
         Image backgroundImage = background.AddComponent<Image>();
+        backgroundImage.sprite = Blank("stick_background", 8, 8);
         GameObject knob = UI(name, background.transform, 120, 120);
         AnalogController stick = knob.AddComponent<AnalogController>();
         Set(stick, "jsBackground", backgroundImage);
-        Set(stick, "analogstick", knob.AddComponent<Image>());
+        Image knobImage = knob.AddComponent<Image>();
+        knobImage.sprite = Blank("stick", 8, 8);
+        Set(stick, "analogstick", knobImage);
         Set(stick, "analogType", type);
     }
 

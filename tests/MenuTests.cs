@@ -46,6 +46,21 @@ public class MenuTests : GameTest
     }
 
     [Fact]
+    public void HiddenScreensTakeNoTouch()
+    {
+        int color = Values.instance.SelectedColorIndex;
+        Do("click Next", "click Select", "click Pause");
+        Assert.Contains("[error] nothing named Select with a Button is on screen", Printed);
+        Assert.Equal(color, Values.instance.SelectedColorIndex);
+        Assert.Equal(UIScreenType.Main, UIScreenController.instance.CurrentScreenType);
+
+        Vector3 at = Play().transform.position;
+        Do("click Pause", "drag RightStick 100 0", "wait 1");
+        Assert.Contains("[error] nothing named RightStick is on screen", Printed);
+        Assert.Equal(at, Player.transform.position);
+    }
+
+    [Fact]
     public void SharingInTheShopUnlocksTheColoursForGood()
     {
         Do("click Shop");

@@ -105,11 +105,15 @@ public class ServiceTests : GameTest
     public void WithoutAScreenshotNothingIsSharedAndTheShareGivesUpAfterFiveSeconds()
     {
         ShareScreenshotPopup popup = UnityEngine.Object.FindObjectOfType<ShareScreenshotPopup>();
+        string file = Path.Combine(DataFolder, "screenshot.png");
+        Strike(LiveAIs()[0], Play());
+        Do("wait 0.1");
+        CaptureScreenshot.instance.screenshotWithLogoTexture = null;
+        File.Delete(file);
         Do("click Share", "click PopupFacebook", "click PopupTwitter", "click PopupInstagram", "wait 2.1");
         Assert.True(popup.animatorInfo.isShowed);
         Assert.DoesNotContain("[share]", Printed);
 
-        string file = Path.Combine(DataFolder, "screenshot.png");
         Do("click ShareScreenshot", "wait 5.1");
         File.WriteAllBytes(file, new byte[] { 1, 2, 3 });
         Do("wait 1");
@@ -162,13 +166,13 @@ public class ServiceTests : GameTest
     public void TheLeaderboardSignsInThenSendsTheBestsBeforeShowing()
     {
         Strike(LiveAIs()[0], Play());
-        Do("wait 0.1", "click ReportProgress", "click OverLeaderboard", "answer Cancel");
+        Do("wait 0.1", "click OverLeaderboard", "answer Cancel", "click Menu", "click ReportProgress");
         Assert.Contains("[leaderboard] sign-in cancelled", Printed);
         Assert.DoesNotContain("[leaderboard] score", Printed);
         Assert.DoesNotContain("[leaderboard] achievement", Printed);
 
         int mark = Printed.Length;
-        Do("click OverLeaderboard", "answer Sign in", "click ReportProgress", "click Achievements");
+        Do("click Leaderboard", "answer Sign in", "click ReportProgress", "click Achievements");
         string after = Since(mark);
         int board = after.IndexOf("[leaderboard] board ");
         Assert.InRange(after.IndexOf("[leaderboard] score " + ScoreManager.instance.Highscore + " sent to YOUR_SCORE_LEADERBOARD_ID"), 0, board);

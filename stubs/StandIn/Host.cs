@@ -426,14 +426,14 @@ namespace StandIn
                     case "wait": Wait(float.Parse(parts[1], CultureInfo.InvariantCulture)); break;
                     case "click": Click(Pick(parts, "Button")); break;
                     case "toggle": TurnOn(Pick(parts, "Toggle")); break;
-                    case "drag": StartDrag(parts[1], float.Parse(parts[2], CultureInfo.InvariantCulture), float.Parse(parts[3], CultureInfo.InvariantCulture)); break;
+                    case "drag": StartDrag(Name(parts, parts.Length - 3), float.Parse(parts[parts.Length - 2], CultureInfo.InvariantCulture), float.Parse(parts[parts.Length - 1], CultureInfo.InvariantCulture)); break;
                     case "release": Release(); break;
                     case "answer": Device.Answer(rest); break;
                     case "pause": Pause(true); break;
                     case "resume": Pause(false); break;
                     case "notify": Device.Notify(rest); break;
                     case "open-notification": Device.OpenNotification(); break;
-                    case "show": Show(parts.Length > 1 ? parts[1] : null); break;
+                    case "show": Show(parts.Length > 1 ? Name(parts, parts.Length - 1) : null); break;
                     case "inspect": Inspect(Pick(parts, null)); break;
                     default: Device.Print("error", "unknown command: " + line); break;
                 }
@@ -449,22 +449,48 @@ namespace StandIn
             if (go != null) Catch(() => go.GetComponent<Toggle>().isOn = true);
         }
 
-        /// <summary>The active objects named NAME in hierarchy order.</summary>
-        static List<GameObject> Named(string name)
+        /// <summary>The active objects named NAME in hierarchy order; shownOnly keeps those on a screen that shows, as only they take a touch.</summary>
+        static List<GameObject> Named(string name, bool shownOnly)
         {
             List<GameObject> found = new List<GameObject>();
             foreach (GameObject root in Objects().Where(o => o.transform.parent == null))
-                Tree(root, true, o => { if (o.name == name && o.activeInHierarchy) found.Add(o); });
+                Tree(root, true, o => { if (o.name == name && o.activeInHierarchy && !(shownOnly && Hidden(o))) found.Add(o); });
             return found;
         }
 
+        /// <summary>A screen or popup whose animator has not played "Show" last hides itself and what it holds.</summary>
+        static bool Hides(GameObject o)
+        {
+            Animator animator = o.GetComponent<Animator>();
+            return animator != null && animator.enabled && animator.State != "Show";
+        }
+
+        static bool Hidden(GameObject o)
+        {
+            for (Transform t = o.transform; t != null; t = t.parent) if (Hides(t.gameObject)) return true;
+            return false;
+        }
+
+        /// <summary>The object named by the words after the command, less a trailing index N (the N-th such object, from 0).</summary>
         static GameObject Pick(string[] parts, string component)
         {
-            List<GameObject> found = Named(parts[1]);
+            int n = 0, words = parts.Length - 1;
+            if (words > 1 && int.TryParse(parts[words], NumberStyles.None, CultureInfo.InvariantCulture, out n)) words--;
+            return Pick(Name(parts, words), n, component, component != null);
+        }
+
+        static string Name(string[] parts, int words)
+        {
+            if (words < 1) throw new FormatException();
+            return string.Join(" ", parts, 1, words);
+        }
+
+        static GameObject Pick(string name, int n, string component, bool shownOnly)
+        {
+            List<GameObject> found = Named(name, shownOnly);
             if (component != null) found = found.Where(o => o.components.Any(c => c.GetType().Name == component && !c.destroyed)).ToList();
-            int n = parts.Length > 2 ? int.Parse(parts[2], CultureInfo.InvariantCulture) : 0;
             if (n < found.Count) return found[n];
-            Device.Print("error", "nothing named " + parts[1] + (component == null ? string.Empty : " with a " + component) + " is on screen");
+            Device.Print("error", "nothing named " + name + (component == null ? string.Empty : " with a " + component) + " is on screen");
             return null;
         }
 
@@ -480,9 +506,14 @@ namespace StandIn
         static void StartDrag(string name, float dx, float dy)
         {
             if (drag != null && drag.target.name != name) Release();
+            if (drag != null && Hidden(drag.target))
+            {
+                Device.Print("error", "nothing named " + name + " is on screen");
+                return;
+            }
             if (drag == null)
             {
-                GameObject target = Pick(new[] { "drag", name }, null);
+                GameObject target = Pick(name, 0, null, true);
                 if (target == null) return;
                 Vector2 start = new Vector2(Screen.width / 2f, Screen.height / 4f);
                 Input.touchList.Add(new Touch { fingerId = 0, position = start, phase = TouchPhase.Began });
@@ -522,7 +553,7 @@ namespace StandIn
         static void Show(string name)
         {
             Out.WriteLine("== show" + (name == null ? string.Empty : " " + name) + " ==");
-            IEnumerable<GameObject> tops = name == null ? Objects().Where(o => o.transform.parent == null) : Named(name);
+            IEnumerable<GameObject> tops = name == null ? Objects().Where(o => o.transform.parent == null) : Named(name, false);
             foreach (GameObject top in tops) ShowTree(top, name == null);
             if (name == null) foreach (string label in GUI.Labels) Out.WriteLine("  GUI label: " + label);
         }
@@ -530,8 +561,7 @@ namespace StandIn
         static void ShowTree(GameObject o, bool uiOnly)
         {
             if (!o.activeSelf) return;
-            Animator animator = o.GetComponent<Animator>();
-            if (animator != null && animator.enabled && animator.State != "Show")
+            if (Hides(o))
             {
                 Out.WriteLine("  " + Path(o) + ": hidden");
                 return;
