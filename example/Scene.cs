@@ -46,9 +46,7 @@ public static class Scene
         cameraObject.tag = "MainCamera";
         cameraObject.transform.position = new Vector3(0, 0, -10);
         Camera camera = cameraObject.AddComponent<Camera>();
-        camera.orthographic = true;
         camera.orthographicSize = values.MinimumCameraSize;
-        cameraObject.AddComponent<AudioListener>();
         FollowingCamera follow = cameraObject.AddComponent<FollowingCamera>();
         follow.offset = new Vector3(0, 0, -10);
         follow.follow_x = true;
@@ -344,7 +342,6 @@ public static class Scene
         hammerCollider.radius = 2.5f;
         hammer.collider = hammerCollider;
         hammer.rigidbody = hammerObject.AddComponent<Rigidbody2D>();
-        hammer.rigidbody.gravityScale = 0;
         hammer.rigidbody.drag = 1;
 
         GameObject heroObject = Obj("Hero", unit.transform);
@@ -355,10 +352,8 @@ public static class Scene
         bodyCollider.radius = 0.6f;
         Rigidbody2D heroBody = heroObject.AddComponent<Rigidbody2D>();
         heroBody.isKinematic = true;
-        heroBody.gravityScale = 0;
         DistanceJoint2D chain = heroObject.AddComponent<DistanceJoint2D>();
         chain.connectedBody = hammer.rigidbody;
-        chain.autoConfigureDistance = false;
         chain.distance = 2.5f;
         chain.maxDistanceOnly = true;
         GameObject addon = Obj("Addon2", heroObject.transform);

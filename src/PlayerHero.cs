@@ -21,12 +21,6 @@ public class PlayerHero : Hero
         AnalogController.OnAnalogstickValueChange -= AnalogController_OnAnalogstickValueChange;
     }
 
-    protected override void Start()
-    {
-        base.Start();
-        heroType = HeroType.Player;
-    }
-
     public override void Born(int index, string name, int point, Vector3 position, Color color, bool respawn)
     {
         // Set before the base call, which picks the player's own skin by type.

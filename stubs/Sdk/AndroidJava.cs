@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.IO;
 using StandIn;
 
-public class AndroidJavaObject : IDisposable
+public class AndroidJavaObject
 {
     const string Intent = "android.content.Intent";
     const string ActionSend = "android.intent.action.SEND";
@@ -79,8 +79,6 @@ public class AndroidJavaObject : IDisposable
         throw new NotSupportedException("No method " + methodName + " on " + className + " in this model");
     }
 
-    public void Dispose() { }
-
     object Get(string key)
     {
         object value;
@@ -107,7 +105,6 @@ public class AndroidJavaObject : IDisposable
             if (File.Exists(path)) line += " (" + new FileInfo(path).Length + " bytes)";
         }
         Device.Print("share", line);
-        AndroidSocialGate.ShareFinished(true, "android");
     }
 }
 

@@ -12,8 +12,6 @@ public class MobileNativeRateUs
     readonly string yes;
     readonly string later;
     readonly string no;
-    string appleId;
-    string androidAppUrl;
 
     public event Action<MNDialogResult> OnComplete;
 
@@ -26,9 +24,9 @@ public class MobileNativeRateUs
         this.no = no;
     }
 
-    public void SetAppleId(string appleId) { this.appleId = appleId; }
+    public void SetAppleId(string appleId) { }
 
-    public void SetAndroidAppUrl(string url) { androidAppUrl = url; }
+    public void SetAndroidAppUrl(string url) { }
 
     /// <summary>Shows the dialog; the buttons answer RATED, REMIND and DECLINED in the order given.</summary>
     public void Start()

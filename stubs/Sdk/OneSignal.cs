@@ -5,7 +5,6 @@ using StandIn;
 
 public class OSNotificationPayload
 {
-    public string title;
     public string body;
     public Dictionary<string, object> additionalData;
 }
@@ -25,7 +24,7 @@ public class OSNotificationOpenedResult
 
 public class OneSignal
 {
-    public enum LOG_LEVEL { NONE, FATAL, ERROR, WARN, INFO, DEBUG, VERBOSE }
+    public enum LOG_LEVEL { NONE }
 
     public enum OSInFocusDisplayOption { None, InAppAlert, Notification }
 
@@ -35,7 +34,6 @@ public class OneSignal
 
     public class UnityBuilder
     {
-        internal string appId;
         internal NotificationReceived received;
         internal NotificationOpened opened;
         internal OSInFocusDisplayOption inFocus = OSInFocusDisplayOption.InAppAlert;
@@ -56,7 +54,7 @@ public class OneSignal
 
     public static UnityBuilder StartInit(string appID, string googleProjectNumber = null)
     {
-        return new UnityBuilder { appId = appID };
+        return new UnityBuilder();
     }
 
     static void Start(UnityBuilder builder)

@@ -208,8 +208,6 @@ namespace StandIn
             foreach (Coroutine co in coroutines) if (co.owner == owner && co.root == routine) co.done = true;
         }
 
-        internal static void StopCoroutine(Coroutine co) { if (co != null) co.done = true; }
-
         internal static void StopCoroutines(MonoBehaviour owner)
         {
             foreach (Coroutine co in coroutines) if (ReferenceEquals(co.owner, owner)) co.done = true;
@@ -472,7 +470,7 @@ namespace StandIn
         {
             Button button = go?.GetComponent<Button>();
             if (button == null) return;
-            if (!button.enabled || !button.interactable) { Device.Print("error", go.name + " is not interactable"); return; }
+            if (!button.enabled) { Device.Print("error", go.name + " is not interactable"); return; }
             try { button.onClick.Invoke(); }
             catch (Exception e) { Error(e); }
         }
@@ -485,13 +483,12 @@ namespace StandIn
                 GameObject target = Pick(new[] { "drag", name }, null);
                 if (target == null) return;
                 Vector2 start = new Vector2(Screen.width / 2f, Screen.height / 4f);
-                Input.touchList.Add(new Touch { fingerId = 0, position = start, phase = TouchPhase.Began });
-                drag = new Drag { target = target, start = start, data = new PointerEventData(null) { pointerId = 0, position = start, pointerEnter = target } };
+                Input.touchList.Add(new Touch { fingerId = 0, position = start });
+                drag = new Drag { target = target, start = start, data = new PointerEventData { pointerId = 0, position = start, pointerEnter = target } };
                 foreach (IBeginDragHandler h in target.GetComponents<IBeginDragHandler>()) Catch(() => h.OnBeginDrag(drag.data));
             }
             Vector2 to = drag.start + new Vector2(dx, dy);
-            Input.touchList[0] = new Touch { fingerId = 0, position = to, deltaPosition = to - drag.data.position, phase = TouchPhase.Moved };
-            drag.data.delta = to - drag.data.position;
+            Input.touchList[0] = new Touch { fingerId = 0, position = to, deltaPosition = to - drag.data.position };
             drag.data.position = to;
             foreach (IDragHandler h in drag.target.GetComponents<IDragHandler>()) Catch(() => h.OnDrag(drag.data));
         }

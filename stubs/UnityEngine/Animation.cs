@@ -1,26 +1,18 @@
-// Stand-in for Unity's animation components: Animator (states played by name, float parameters) and the legacy Animation.
+// Stand-in for Unity's animation components: Animator (states played by name) and the legacy Animation.
 using System;
-using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    /// <summary>Remembers the last state played and the float parameters set; a copy starts fresh.</summary>
+    /// <summary>Remembers the last state played; a copy starts fresh.</summary>
     public class Animator : Behaviour
     {
         [NonSerialized] string state;
-        readonly Dictionary<string, float> floats = new Dictionary<string, float>();
 
         internal string State { get { return state; } }
 
         public void Play(string stateName) { state = stateName; }
 
-        public void SetFloat(string name, float value) { floats[name] = value; }
-
-        public float GetFloat(string name)
-        {
-            float value;
-            return floats.TryGetValue(name, out value) ? value : 0f;
-        }
+        public void SetFloat(string name, float value) { }
 
         internal override string Describe() { return "animator " + (state ?? "none"); }
     }

@@ -163,10 +163,7 @@ namespace UnityEngine
             string stem = Path.GetFileName(path);
             if (!Directory.Exists(dir)) return null;
             foreach (string file in Directory.GetFiles(dir, stem + ".*"))
-            {
-                if (Path.GetExtension(file).ToLowerInvariant() == ".png") return LoadSprite(file).texture;
                 return new TextAsset { name = stem, text = File.ReadAllText(file) };
-            }
             return null;
         }
 
@@ -178,13 +175,7 @@ namespace UnityEngine
             string[] files = Directory.GetFiles(dir);
             Array.Sort(files, StringComparer.Ordinal);
             foreach (string file in files)
-            {
-                Object asset = Path.GetExtension(file).ToLowerInvariant() == ".png"
-                    ? LoadSprite(file)
-                    : new TextAsset { name = Path.GetFileNameWithoutExtension(file), text = File.ReadAllText(file) };
-                if (asset is T t) found.Add(t);
-                else if (asset is Sprite s && s.texture is T tex) found.Add(tex);
-            }
+                if (Path.GetExtension(file).ToLowerInvariant() == ".png" && LoadSprite(file) is T t) found.Add(t);
             return found.ToArray();
         }
 
@@ -206,17 +197,13 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) { Device.Print("log", message == null ? "Null" : message.ToString()); }
-        public static void LogWarning(object message) { Device.Print("log", message == null ? "Null" : message.ToString()); }
     }
-
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
 
     public struct Touch
     {
         public int fingerId { get; set; }
         public Vector2 position { get; set; }
         public Vector2 deltaPosition { get; set; }
-        public TouchPhase phase { get; set; }
     }
 
     public static class Input
@@ -272,7 +259,7 @@ namespace UnityEngine
         internal int lastFrame = -1, endOfFrame = -1;
     }
 
-    public enum SystemLanguage { English, French, German, Spanish, Turkish, Unknown }
+    public enum SystemLanguage { English }
 
     /// <summary>Unity's JsonUtility rules: public and [SerializeField] fields, nested serializable types, arrays and lists.</summary>
     public static class JsonUtility
@@ -293,13 +280,11 @@ namespace UnityEngine
             using (JsonDocument doc = JsonDocument.Parse(json)) Fill(objectToOverwrite, doc.RootElement);
         }
 
-        public static string ToJson(object obj) { return ToJson(obj, false); }
-
-        public static string ToJson(object obj, bool prettyPrint)
+        public static string ToJson(object obj)
         {
             using (MemoryStream ms = new MemoryStream())
             {
-                using (Utf8JsonWriter w = new Utf8JsonWriter(ms, new JsonWriterOptions { Indented = prettyPrint }))
+                using (Utf8JsonWriter w = new Utf8JsonWriter(ms))
                     Write(w, obj, obj.GetType());
                 return Encoding.UTF8.GetString(ms.ToArray());
             }
@@ -326,7 +311,6 @@ namespace UnityEngine
         {
             if (t == typeof(string)) return e.ValueKind == JsonValueKind.String ? e.GetString() : existing;
             if (t == typeof(bool)) return e.ValueKind == JsonValueKind.True || (e.ValueKind == JsonValueKind.Number && e.GetDouble() != 0);
-            if (t.IsEnum) return e.ValueKind == JsonValueKind.String ? Enum.Parse(t, e.GetString()) : Enum.ToObject(t, e.GetInt64());
             if (t.IsPrimitive) return Convert.ChangeType(e.GetDouble(), t, CultureInfo.InvariantCulture);
             if (t.IsArray || (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)))
             {
@@ -350,7 +334,6 @@ namespace UnityEngine
             if (value == null) { if (t == typeof(string)) w.WriteStringValue(string.Empty); else w.WriteNullValue(); return; }
             if (value is string s) w.WriteStringValue(s);
             else if (value is bool b) w.WriteBooleanValue(b);
-            else if (t.IsEnum) w.WriteNumberValue(Convert.ToInt64(value));
             else if (value is float f) w.WriteNumberValue(f);
             else if (value is double d) w.WriteNumberValue(d);
             else if (t.IsPrimitive) w.WriteNumberValue(Convert.ToInt64(value));

@@ -11,16 +11,11 @@ namespace UnityEngine.EventSystems
 
     public interface IPointerEnterHandler : IEventSystemHandler { void OnPointerEnter(PointerEventData eventData); }
 
-    public class EventSystem : MonoBehaviour { }
-
     /// <summary>One pointer (a finger) as the event system tracks it; positions in screen pixels.</summary>
     public class PointerEventData
     {
-        public PointerEventData(EventSystem eventSystem) { }
-
         public int pointerId { get; set; }
         public Vector2 position { get; set; }
-        public Vector2 delta { get; set; }
         public GameObject pointerDrag { get; set; }
         public GameObject pointerEnter { get; set; }
     }

@@ -16,11 +16,7 @@ namespace UnityEngine.Events
 
         public void AddListener(UnityAction call) { listeners.Add(call); }
 
-        public void RemoveListener(UnityAction call) { listeners.RemoveAll(l => l == call); }
-
-        public void RemoveAllListeners() { listeners.Clear(); }
-
-        /// <summary>Listeners added or removed while invoking take effect from the next Invoke.</summary>
+        /// <summary>Listeners added while invoking take effect from the next Invoke.</summary>
         public void Invoke()
         {
             foreach (UnityAction call in listeners.ToArray()) call();
@@ -33,10 +29,6 @@ namespace UnityEngine.Events
         readonly List<UnityAction<T0>> listeners = new List<UnityAction<T0>>();
 
         public void AddListener(UnityAction<T0> call) { listeners.Add(call); }
-
-        public void RemoveListener(UnityAction<T0> call) { listeners.RemoveAll(l => l == call); }
-
-        public void RemoveAllListeners() { listeners.Clear(); }
 
         public void Invoke(T0 arg0)
         {

@@ -33,8 +33,6 @@ namespace UnityEngine
 
         public static bool operator !=(Object a, Object b) { return !(a == b); }
 
-        public static implicit operator bool(Object o) { return !(o is null) && !o.destroyed; }
-
         public override bool Equals(object other) { return other is Object o ? this == o : other == null && destroyed; }
 
         public override int GetHashCode() { return instanceId; }
@@ -59,11 +57,6 @@ namespace UnityEngine
             return Cloner.Clone(original, parent, true, position);
         }
 
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
-        {
-            return Cloner.Clone(original, null, true, position);
-        }
-
         public static T[] FindObjectsOfType<T>() where T : Object
         {
             List<T> found = new List<T>();
@@ -86,9 +79,6 @@ namespace UnityEngine
         internal bool asset;
         internal bool keepOnLoad;
         public string tag = "Untagged";
-        public int layer;
-
-        public GameObject() : this("New Game Object") { }
 
         public GameObject(string name) : this(name, false) { }
 
@@ -107,7 +97,6 @@ namespace UnityEngine
         }
 
         public Transform transform { get { return (Transform)components[0]; } }
-        public GameObject gameObject { get { return this; } }
         public bool activeSelf { get { return activeSelf_; } }
 
         public bool activeInHierarchy
@@ -139,7 +128,7 @@ namespace UnityEngine
                 if (type == typeof(RectTransform) && !(transform is RectTransform))
                 {
                     RectTransform rt = new RectTransform();
-                    rt.CopyHierarchyFrom(transform);
+                    rt.CopyLocal(transform);
                     rt.Attach(this);
                     components[0] = rt;
                 }
@@ -204,7 +193,6 @@ namespace UnityEngine
         public string tag { get { return owner.tag; } set { owner.tag = value; } }
 
         public T GetComponent<T>() { return owner.GetComponent<T>(); }
-        public Component GetComponent(Type type) { return owner.GetComponent(type); }
         public T[] GetComponents<T>() { return owner.GetComponents<T>(); }
         public T GetComponentInChildren<T>() { return owner.GetComponentInChildren<T>(); }
         public T GetComponentInParent<T>() { return owner.GetComponentInParent<T>(); }
@@ -239,8 +227,6 @@ namespace UnityEngine
 
         public void StopCoroutine(IEnumerator routine) { Host.StopCoroutine(this, routine); }
 
-        public void StopCoroutine(Coroutine routine) { Host.StopCoroutine(routine); }
-
         public static void print(object message) { Debug.Log(message); }
     }
 
@@ -271,7 +257,6 @@ namespace UnityEngine
             GameObject copy = new GameObject(source.name, source.transform is RectTransform);
             copy.activeSelf_ = source.activeSelf_;
             copy.tag = source.tag;
-            copy.layer = source.layer;
             map[source] = copy;
             copy.transform.CopyLocal(source.transform);
             map[source.transform] = copy.transform;

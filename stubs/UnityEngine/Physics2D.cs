@@ -1,24 +1,20 @@
-// Stand-in for Unity's 2D physics: rigidbodies, circle and box colliders, distance joints, trigger messages and OverlapCircleAll (no rotation, no solid collisions).
+// Stand-in for Unity's 2D physics: rigidbodies, circle colliders, distance joints, trigger messages and OverlapCircleAll (no rotation, no solid collisions).
 using System;
 using System.Collections.Generic;
 using StandIn;
 
 namespace UnityEngine
 {
-    public enum RigidbodyType2D { Dynamic, Kinematic, Static }
-
-    public enum ForceMode2D { Force, Impulse }
+    public enum RigidbodyType2D { Dynamic, Kinematic }
 
     /// <summary>
-    /// Dynamic bodies move by their velocity, forces and gravity; kinematic bodies only by their velocity
-    /// and by code; static bodies not at all.
+    /// Dynamic bodies move by their velocity and forces; kinematic bodies only by their velocity and by
+    /// code.
     /// </summary>
     public class Rigidbody2D : Component
     {
         internal RigidbodyType2D bodyType_;
-        internal float mass_ = 1f;
         internal float drag_;
-        internal float gravityScale_ = 1f;
         [NonSerialized] internal Vector2 velocity_;
         [NonSerialized] internal Vector2 force;
 
@@ -30,11 +26,7 @@ namespace UnityEngine
 
         public Vector2 velocity { get { return velocity_; } set { velocity_ = value; } }
 
-        public float mass { get { return mass_; } set { mass_ = Math.Max(value, 0.0001f); } }
-
         public float drag { get { return drag_; } set { drag_ = Math.Max(value, 0f); } }
-
-        public float gravityScale { get { return gravityScale_; } set { gravityScale_ = value; } }
 
         public Vector2 position
         {
@@ -44,66 +36,37 @@ namespace UnityEngine
 
         internal bool IsDynamic { get { return bodyType_ == RigidbodyType2D.Dynamic; } }
 
-        /// <summary>A force acts over the next step; an impulse changes the velocity at once. Only dynamic bodies respond.</summary>
-        public void AddForce(Vector2 force, ForceMode2D mode = ForceMode2D.Force)
+        /// <summary>A force acts over the next step. Only dynamic bodies respond.</summary>
+        public void AddForce(Vector2 force)
         {
             if (!IsDynamic) return;
-            if (mode == ForceMode2D.Impulse) velocity_ += force / mass_;
-            else this.force += force;
+            this.force += force;
         }
     }
 
     public abstract class Collider2D : Behaviour
     {
         internal bool isTrigger_;
-        internal Vector2 offset_;
 
         public bool isTrigger { get { return isTrigger_; } set { isTrigger_ = value; } }
-
-        public Vector2 offset { get { return offset_; } set { offset_ = value; } }
 
         /// <summary>The Rigidbody2D on this object or the nearest parent, or null.</summary>
         public Rigidbody2D attachedRigidbody { get { return GetComponentInParent<Rigidbody2D>(); } }
 
-        public Bounds bounds
-        {
-            get
-            {
-                Shape s = GetShape();
-                Vector2 half = s.circle ? new Vector2(s.radius, s.radius) : s.half;
-                return new Bounds(new Vector3(s.center.x, s.center.y, transform.position.z), new Vector3(half.x * 2, half.y * 2, 0));
-            }
-        }
-
-        /// <summary>The world shape: a circle (center, radius) or an axis-aligned box (center, half size).</summary>
+        /// <summary>The world shape: a circle (center, radius).</summary>
         internal struct Shape
         {
-            public bool circle;
             public Vector2 center;
             public float radius;
-            public Vector2 half;
 
             public bool Overlaps(Shape o)
             {
-                if (circle && o.circle)
-                {
-                    float r = radius + o.radius;
-                    return (center - o.center).sqrMagnitude < r * r;
-                }
-                if (circle) return o.Overlaps(this);
-                if (o.circle)
-                {
-                    float dx = Math.Max(Math.Abs(o.center.x - center.x) - half.x, 0f);
-                    float dy = Math.Max(Math.Abs(o.center.y - center.y) - half.y, 0f);
-                    return (dx == 0 && dy == 0) || dx * dx + dy * dy < o.radius * o.radius;
-                }
-                return Math.Abs(center.x - o.center.x) < half.x + o.half.x && Math.Abs(center.y - o.center.y) < half.y + o.half.y;
+                float r = radius + o.radius;
+                return (center - o.center).sqrMagnitude < r * r;
             }
         }
 
         internal abstract Shape GetShape();
-
-        internal Vector2 WorldCenter(Vector3 scale) { Vector3 p = transform.position; return new Vector2(p.x + offset_.x * scale.x, p.y + offset_.y * scale.y); }
     }
 
     public class CircleCollider2D : Collider2D
@@ -115,37 +78,19 @@ namespace UnityEngine
         internal override Shape GetShape()
         {
             Vector3 s = transform.lossyScale;
-            return new Shape { circle = true, center = WorldCenter(s), radius = radius_ * Math.Max(Math.Abs(s.x), Math.Abs(s.y)) };
-        }
-    }
-
-    public class BoxCollider2D : Collider2D
-    {
-        internal Vector2 size_ = Vector2.one;
-
-        public Vector2 size { get { return size_; } set { size_ = value; } }
-
-        internal override Shape GetShape()
-        {
-            Vector3 s = transform.lossyScale;
-            return new Shape { center = WorldCenter(s), half = new Vector2(Math.Abs(size_.x * s.x) / 2, Math.Abs(size_.y * s.y) / 2) };
+            return new Shape { center = transform.position, radius = radius_ * Math.Max(Math.Abs(s.x), Math.Abs(s.y)) };
         }
     }
 
     /// <summary>
-    /// Keeps this object's body and the connected body (or, without one, the world point connectedAnchor)
-    /// at distance apart, or at most that far when maxDistanceOnly. Anchors are in each body's local space.
-    /// With autoConfigureDistance the distance is taken from the bodies' positions the first time the joint runs.
+    /// Keeps this object's body and the connected body at distance apart, or at most that far when
+    /// maxDistanceOnly.
     /// </summary>
     public class DistanceJoint2D : Behaviour
     {
         public Rigidbody2D connectedBody;
-        public Vector2 anchor;
-        public Vector2 connectedAnchor;
         internal float distance_ = 1f;
         public bool maxDistanceOnly;
-        public bool autoConfigureDistance = true;
-        [NonSerialized] bool configured;
 
         public float distance { get { return distance_; } set { distance_ = Math.Max(value, 0.005f); } }
 
@@ -153,27 +98,23 @@ namespace UnityEngine
         {
             Rigidbody2D a = GetComponent<Rigidbody2D>();
             Rigidbody2D b = connectedBody;
-            if (a == null || (!(b is null) && (b == null || !b.gameObject.activeInHierarchy))) return;
-            Vector2 pa = a.transform.TransformPoint(anchor);
-            Vector2 pb = b != null ? (Vector2)b.transform.TransformPoint(connectedAnchor) : connectedAnchor;
-            Vector2 d = pb - pa;
+            if (a == null || b == null || !b.gameObject.activeInHierarchy) return;
+            Vector2 d = b.position - a.position;
             float length = d.magnitude;
-            if (autoConfigureDistance && !configured) distance = length;
-            configured = true;
 
             float error = length - distance_;
             if (length < 1e-6f || (maxDistanceOnly && error <= 0) || Math.Abs(error) < 1e-6f) return;
-            float wa = a.IsDynamic ? 1f / a.mass_ : 0f;
-            float wb = b != null && b.IsDynamic ? 1f / b.mass_ : 0f;
+            float wa = a.IsDynamic ? 1f : 0f;
+            float wb = b.IsDynamic ? 1f : 0f;
             if (wa + wb == 0) return;
 
-            // Positions: close the gap along the line between the anchors, shared by inverse mass.
+            // Positions: close the gap along the line between the bodies, shared between the dynamic ones.
             Vector2 n = d / length;
             if (wa > 0) a.position = a.position + n * (error * wa / (wa + wb));
             if (wb > 0) b.position = b.position - n * (error * wb / (wa + wb));
 
             // Velocities: drop the part that keeps stretching (or, when too close, squeezing) the joint.
-            Vector2 va = a.velocity_, vb = b != null ? b.velocity_ : Vector2.zero;
+            Vector2 va = a.velocity_, vb = b.velocity_;
             float apart = (vb.x - va.x) * n.x + (vb.y - va.y) * n.y;
             if ((error > 0 && apart > 0) || (error < 0 && apart < 0))
             {
@@ -185,8 +126,6 @@ namespace UnityEngine
 
     public static class Physics2D
     {
-        public static Vector2 gravity = new Vector2(0f, -9.81f);
-
         /// <summary>Trigger pairs touching after the last step, in the order they began.</summary>
         static readonly List<Contact> contacts = new List<Contact>();
 
@@ -199,7 +138,7 @@ namespace UnityEngine
         /// <summary>Enabled colliders on active objects, triggers included, that overlap the circle.</summary>
         public static Collider2D[] OverlapCircleAll(Vector2 point, float radius)
         {
-            Collider2D.Shape circle = new Collider2D.Shape { circle = true, center = point, radius = radius };
+            Collider2D.Shape circle = new Collider2D.Shape { center = point, radius = radius };
             List<Collider2D> hits = new List<Collider2D>();
             foreach (Collider2D c in Object.FindObjectsOfType<Collider2D>())
                 if (c.enabled && c.GetShape().Overlaps(circle)) hits.Add(c);
@@ -225,10 +164,9 @@ namespace UnityEngine
 
         static void Integrate(Rigidbody2D body, float dt)
         {
-            if (body.bodyType_ == RigidbodyType2D.Static) return;
             if (body.IsDynamic)
             {
-                body.velocity_ += (body.force / body.mass_ + gravity * body.gravityScale_) * dt;
+                body.velocity_ += body.force * dt;
                 body.velocity_ *= 1f / (1f + body.drag_ * dt);
             }
             body.force = Vector2.zero;
@@ -248,11 +186,10 @@ namespace UnityEngine
                 Rigidbody2D rb = colliders[i].attachedRigidbody;
                 body[i] = rb == null ? 0 : rb.GetInstanceID();
                 trigger[i] = colliders[i].isTrigger_;
-                float hx = s.circle ? s.radius : s.half.x, hy = s.circle ? s.radius : s.half.y;
-                minX[i] = s.center.x - hx;
-                maxX[i] = s.center.x + hx;
-                minY[i] = s.center.y - hy;
-                maxY[i] = s.center.y + hy;
+                minX[i] = s.center.x - s.radius;
+                maxX[i] = s.center.x + s.radius;
+                minY[i] = s.center.y - s.radius;
+                maxY[i] = s.center.y + s.radius;
             }
 
             // Each collider on a body is tested against every other collider (a pair of two bodied

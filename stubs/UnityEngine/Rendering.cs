@@ -1,4 +1,4 @@
-// Stand-in for Unity's rendering: textures on plain pixel arrays (with a real PNG encoder), render textures, Graphics, GL, sprites, renderers and cameras.
+// Stand-in for Unity's rendering: textures on plain pixel arrays (with a real PNG encoder), render textures, Graphics, GL, sprites, sprite renderers and cameras.
 using System;
 using System.Globalization;
 using System.IO;
@@ -34,11 +34,9 @@ namespace UnityEngine
         /// <summary>What a draw call sees: the pixels on the graphics card.</summary>
         internal virtual Color[] GpuPixels { get { return pixels; } }
 
-        /// <summary>Samples at (u, v) in 0..1 from the bottom-left, by the filter mode, clamped at the edges.</summary>
+        /// <summary>Samples at (u, v) in 0..1 from the bottom-left, bilinearly, clamped at the edges.</summary>
         internal Color Sample(Color[] data, float u, float v)
         {
-            if (filterMode_ == FilterMode.Point)
-                return At(data, (int)Math.Floor(u * width_), (int)Math.Floor(v * height_));
             float fx = u * width_ - 0.5f, fy = v * height_ - 0.5f;
             int x0 = (int)Math.Floor(fx), y0 = (int)Math.Floor(fy);
             float tx = fx - x0, ty = fy - y0;
@@ -60,7 +58,6 @@ namespace UnityEngine
     public class Texture2D : Texture
     {
         internal TextureFormat format_;
-        internal bool mipChain_;
         internal Color[] uploaded;
 
         public Texture2D(int width, int height) : this(width, height, TextureFormat.RGBA32, true) { }
@@ -68,12 +65,9 @@ namespace UnityEngine
         public Texture2D(int width, int height, TextureFormat textureFormat, bool mipChain) : base(width, height)
         {
             format_ = textureFormat;
-            mipChain_ = mipChain;
             Fill(Color.clear);
             uploaded = (Color[])pixels.Clone();
         }
-
-        public TextureFormat format { get { return format_; } }
 
         internal override Color[] GpuPixels { get { return uploaded; } }
 
@@ -224,11 +218,7 @@ namespace UnityEngine
     /// <summary>A render target; its pixels live on the graphics card only.</summary>
     public class RenderTexture : Texture
     {
-        internal int depth_;
-
-        public RenderTexture(int width, int height, int depth) : base(width, height) { depth_ = depth; }
-
-        public int depth { get { return depth_; } set { depth_ = value; } }
+        public RenderTexture(int width, int height, int depth) : base(width, height) { }
 
         /// <summary>Where draws go and where ReadPixels reads from; null means the screen.</summary>
         public static RenderTexture active { get; set; }
@@ -241,7 +231,7 @@ namespace UnityEngine
         /// <summary>
         /// Draws the texture into the active render target over screenRect, given in the space GL's
         /// pixel matrix sets; the texture's top row lands at screenRect's yMin side. Each covered target
-        /// pixel samples the texture by its filter mode and replaces what was there. The screen shows
+        /// pixel samples the texture bilinearly and replaces what was there. The screen shows
         /// nothing, so drawing without a target has no effect.
         /// </summary>
         public static void DrawTexture(Rect screenRect, Texture texture)
@@ -299,22 +289,14 @@ namespace UnityEngine
     public sealed class Sprite : Object
     {
         Texture2D texture_;
-        Rect rect_;
-        Vector2 pivot_;
 
         Sprite() { }
 
         public Texture2D texture { get { return texture_; } }
 
-        public Rect rect { get { return rect_; } }
-
-        /// <summary>In pixels from the rect's bottom-left corner.</summary>
-        public Vector2 pivot { get { return pivot_; } }
-
-        /// <summary>pivot is given as a fraction of the rect (0,0 bottom-left, 1,1 top-right).</summary>
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
         {
-            return new Sprite { texture_ = texture, rect_ = rect, pivot_ = new Vector2(pivot.x * rect.width, pivot.y * rect.height) };
+            return new Sprite { texture_ = texture };
         }
 
         internal static string Label(Sprite sprite)
@@ -324,14 +306,7 @@ namespace UnityEngine
         }
     }
 
-    public class Renderer : Component
-    {
-        internal bool enabled_ = true;
-
-        public bool enabled { get { return enabled_; } set { enabled_ = value; } }
-    }
-
-    public class SpriteRenderer : Renderer
+    public class SpriteRenderer : Component
     {
         internal Sprite sprite_;
         internal Color color_ = Color.white;
@@ -342,18 +317,15 @@ namespace UnityEngine
 
         internal override string Describe()
         {
-            return "sprite " + Sprite.Label(sprite_) + " " + color_ + (enabled_ ? "" : " (disabled)");
+            return "sprite " + Sprite.Label(sprite_) + " " + color_;
         }
     }
 
     public class Camera : Behaviour
     {
         internal float orthographicSize_ = 5f;
-        internal bool orthographic_;
 
         public float orthographicSize { get { return orthographicSize_; } set { orthographicSize_ = value; } }
-
-        public bool orthographic { get { return orthographic_; } set { orthographic_ = value; } }
 
         /// <summary>The first enabled camera on an active object tagged MainCamera, else the first enabled one, else any.</summary>
         public static Camera main

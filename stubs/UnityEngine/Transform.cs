@@ -13,7 +13,7 @@ namespace UnityEngine
         internal Vector3 localPosition_;
         internal Vector3 localScale_ = Vector3.one;
 
-        public Transform parent { get { return parentTransform; } set { SetParent(value); } }
+        public Transform parent { get { return parentTransform; } }
 
         public Transform root { get { Transform t = this; while (t.parentTransform != null) t = t.parentTransform; return t; } }
 
@@ -74,15 +74,6 @@ namespace UnityEngine
         {
             localPosition_ = from.localPosition_;
             localScale_ = from.localScale_;
-        }
-
-        internal void CopyHierarchyFrom(Transform old)
-        {
-            CopyLocal(old);
-            parentTransform = old.parentTransform;
-            if (parentTransform != null) parentTransform.children[parentTransform.children.IndexOf(old)] = this;
-            children.AddRange(old.children);
-            foreach (Transform c in children) c.parentTransform = this;
         }
     }
 

@@ -21,11 +21,8 @@ namespace UnityEngine.UI
 
         public virtual Color color { get { return color_; } set { color_ = value; } }
 
-        /// <summary>UI objects carry a RectTransform; a plain Transform is swapped for one on first use.</summary>
-        public RectTransform rectTransform
-        {
-            get { return transform as RectTransform ?? gameObject.AddComponent<RectTransform>(); }
-        }
+        /// <summary>UI objects carry a RectTransform.</summary>
+        public RectTransform rectTransform { get { return (RectTransform)transform; } }
 
         public Canvas canvas { get { return GetComponentInParent<Canvas>(); } }
     }
@@ -51,12 +48,7 @@ namespace UnityEngine.UI
         internal override string Describe() { return "image " + Sprite.Label(sprite_) + " " + color_; }
     }
 
-    public class Selectable : Behaviour
-    {
-        internal bool interactable_ = true;
-
-        public bool interactable { get { return interactable_; } set { interactable_ = value; } }
-    }
+    public class Selectable : Behaviour { }
 
     public class Button : Selectable
     {
@@ -65,7 +57,7 @@ namespace UnityEngine.UI
 
         internal ButtonClickedEvent onClick_ = new ButtonClickedEvent();
 
-        public ButtonClickedEvent onClick { get { return onClick_; } set { onClick_ = value; } }
+        public ButtonClickedEvent onClick { get { return onClick_; } }
     }
 
     public class Toggle : Selectable
