@@ -52,6 +52,13 @@ public abstract class GameTest : IDisposable
         return Player;
     }
 
+    protected static UIScreenType Screen { get { return UIScreenController.instance.CurrentScreenType; } }
+
+    protected static Squarecik[] LiveSquares()
+    {
+        return GameManager.instance.squarecikler.Cast<Transform>().Select(t => t.GetComponent<Squarecik>()).ToArray();
+    }
+
     protected PlayerHero Player { get { return (PlayerHero)GameManager.instance.heroes[Values.instance.PlayerIndex]; } }
 
     protected AIHero[] LiveAIs()

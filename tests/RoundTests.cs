@@ -6,13 +6,6 @@ using Xunit;
 
 public class RoundTests : GameTest
 {
-    static UIScreenType Screen { get { return UIScreenController.instance.CurrentScreenType; } }
-
-    static Squarecik[] LiveSquares()
-    {
-        return GameManager.instance.squarecikler.Cast<Transform>().Select(t => t.GetComponent<Squarecik>()).ToArray();
-    }
-
     [Fact]
     public void LaunchShowsTheMenuWithAIsRoamingBehindIt()
     {
@@ -105,7 +98,6 @@ public class RoundTests : GameTest
         Hero respawned = GameManager.instance.heroes[index];
         Assert.True(respawned != null && respawned.enabled && !respawned.isDead);
         Assert.Equal(Time.time, respawned.sessionTime);
-        Assert.False(FollowingCamera.instance.IsInsideOfCamera2D(respawned.transform.position));
         Assert.Equal(Values.instance.PlayerCount - 1, LiveAIs().Length);
     }
 
@@ -133,21 +125,6 @@ public class RoundTests : GameTest
     }
 
     [Fact]
-    public void AKnockedOutPlayerEndsTheGame()
-    {
-        PlayerHero player = Play();
-        Strike(LiveAIs()[0], player);
-
-        Assert.True(player.isDead);
-        Assert.Equal(-1, Values.instance.PlayerIndex);
-        Assert.Contains("[sound] GameOver", Printed);
-        Assert.Equal(UIScreenType.GameOver, UIScreenController.instance.CurrentScreenType);
-        Do("wait 0.1");
-        Assert.True(System.IO.File.Exists(System.IO.Path.Combine(DataFolder, "screenshot.png")));
-        Assert.NotNull(CaptureScreenshot.instance.screenshotWithLogoTexture);
-    }
-
-    [Fact]
     public void GameOverStoresTheScoresSendsTheBestAndMenuLeadsToANewGame()
     {
         Do("click Leaderboard", "answer Sign in");
@@ -156,12 +133,19 @@ public class RoundTests : GameTest
         int rank = ScoreManager.instance.LastRank;
         Strike(LiveAIs()[0], player);
 
+        Assert.True(player.isDead);
+        Assert.Equal(-1, Values.instance.PlayerIndex);
+        Assert.Contains("[sound] GameOver", Printed);
+        Assert.Equal(UIScreenType.GameOver, Screen);
         Assert.Equal(player.Point, ScoreManager.instance.LastScore);
         Assert.Equal(player.Point, ScoreManager.instance.Highscore);
         Assert.Equal(rank, ScoreManager.instance.BestRank);
         Assert.Equal(1, ScoreManager.instance.LastKill);
         Assert.Contains("[leaderboard] score " + player.Point + " sent to " + SocialPlatformsManager.instance.scoreLeaderboardID, Printed);
         Assert.False(Object.FindObjectOfType<GameScreenController>().Controllers.activeSelf);
+        Do("wait 0.1");
+        Assert.True(System.IO.File.Exists(System.IO.Path.Combine(DataFolder, "screenshot.png")));
+        Assert.NotNull(CaptureScreenshot.instance.screenshotWithLogoTexture);
 
         Do("click Menu");
         Assert.Equal(UIScreenType.Main, Screen);

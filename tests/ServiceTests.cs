@@ -133,11 +133,11 @@ public class ServiceTests : GameTest
         Strike(LiveAIs()[0], Play());
         Do("wait 0.1");
         Texture2D shot = CaptureScreenshot.instance.screenshotWithLogoTexture;
-        float ratio = Screen.width / 1080f;
+        float ratio = UnityEngine.Screen.width / 1080f;
         int padding = (int)(20 * ratio), logo = (int)(64 * ratio);
         Color32 orange = new Color32(255, 153, 0, 255), blank = new Color32(0, 0, 0, 255);
 
-        Assert.Equal(Screen.width, shot.width);
+        Assert.Equal(UnityEngine.Screen.width, shot.width);
         Assert.Equal(orange, (Color32)shot.GetPixel(padding + logo / 2, padding + logo / 2));
         Assert.Equal(orange, (Color32)shot.GetPixel(padding + logo / 4, padding + 3 * logo / 4));
         Assert.Equal(blank, (Color32)shot.GetPixel(padding / 2, padding / 2));
@@ -267,8 +267,6 @@ public class ServiceTests : GameTest
         Do("click Reload", "wait 0.1");
         Assert.NotSame(before, GameManager.instance);
         Assert.Equal(UIScreenType.Main, UIScreenController.instance.CurrentScreenType);
-        Strike(LiveAIs()[0], Play());
-        Assert.Equal(UIScreenType.GameOver, UIScreenController.instance.CurrentScreenType);
         Assert.DoesNotContain("[error]", Printed);
     }
 

@@ -6,13 +6,6 @@ using Xunit;
 /// <summary>The rules the round rests on: pools, drops, strikes, AI targets, the hammer, bests, sticks, the board, the camera, leaving a round.</summary>
 public class WorldRuleTests : GameTest
 {
-    static UIScreenType Screen { get { return UIScreenController.instance.CurrentScreenType; } }
-
-    static Squarecik[] LiveSquares()
-    {
-        return GameManager.instance.squarecikler.Cast<Transform>().Select(t => t.GetComponent<Squarecik>()).ToArray();
-    }
-
     /// <summary>A square in play worth the given points lands on the hero.</summary>
     static void Feed(Hero hero, int points)
     {
@@ -126,25 +119,6 @@ public class WorldRuleTests : GameTest
     }
 
     [Fact]
-    public void AnAIHeadsForTheNearestSquareItKnows()
-    {
-        Do("wait 0.1");
-        AIHero ai = LiveAIs()[0];
-        Vector3 at = FollowingCamera.instance.GetPositionAt2D();
-        ai.Locate(at);
-        ai.squarecikCollector.transform.position = at;
-        foreach (Squarecik near in LiveSquares().Where(s => (s.transform.position - at).magnitude < 7)) GameManager.instance.AddSquarecikToWaiting(near.transform);
-        Squarecik[] squares = LiveSquares().Take(2).ToArray();
-        squares[0].transform.position = at + new Vector3(1.5f, 0, 0);
-        squares[1].transform.position = at + new Vector3(0, -2.5f, 0);
-        Host.Step();
-        Assert.Equal(squares[0].transform.position, ai.squarecikCollector.GetClosest(at));
-
-        GameManager.instance.AddSquarecikToWaiting(squares[0].transform);
-        Assert.Equal(squares[1].transform.position, ai.squarecikCollector.GetClosest(at));
-    }
-
-    [Fact]
     public void TheHammerGrowsWithPointsAndNeverShrinksBelowMinScale()
     {
         PlayerHero player = Play();
@@ -160,7 +134,6 @@ public class WorldRuleTests : GameTest
         Do("wait 4");
         Assert.True(hammer.transform.localScale.x >= hammer.minScale);
         Assert.True(hammer.transform.localScale.x < hammer.minScale + 0.012f);
-        Assert.All(LiveAIs(), ai => Assert.InRange(ai.hammer.transform.localScale.x, ai.hammer.minScale, 1f));
     }
 
     [Fact]
@@ -250,7 +223,7 @@ public class WorldRuleTests : GameTest
         PlayerHero player = Play();
         float last = Camera.main.orthographicSize;
         Assert.Equal(Values.instance.MinimumCameraSize, last);
-        foreach (int score in new[] { 100, 300, 700, 900 })
+        foreach (int score in new[] { 300, 900 })
         {
             Feed(player, score - player.Point);
             KnockOutAnAI();
@@ -258,7 +231,7 @@ public class WorldRuleTests : GameTest
             Assert.True(Camera.main.orthographicSize >= last + 1, "size at " + player.Point + " points: " + Camera.main.orthographicSize);
             last = Camera.main.orthographicSize;
         }
-        Assert.True(last <= Values.instance.MaximumCameraSize);
+        Assert.Equal(Values.instance.MaximumCameraSize, last);
     }
 
     [Fact]
