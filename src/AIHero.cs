@@ -269,7 +269,7 @@ public class AIHero : Hero
     {
         // Keeps the hammer's offset. Moving from (0,0) with the hammer at (1,0) to (5,5) puts the
         // hammer at (6,5).
-        Vector3 e = transform.position - hammer.transform.position;
+        Vector3 e = hammer.transform.position - transform.position;
         transform.position = pos;
         hammer.transform.position = pos + e;
     }

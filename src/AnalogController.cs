@@ -125,14 +125,25 @@ public class AnalogController : MonoBehaviour, IBeginDragHandler, IDragHandler, 
 
 	public void OnBeginDrag(PointerEventData eventData)
 	{
-		// pointerId is used as an index into Input.touches, so it must be below touchCount.
-		if (eventData.pointerId < Input.touchCount && Input.touchCount > 0)
+		// pointerId is the finger's id, not its index in Input.touches, which shifts as other
+		// fingers lift, so the touch is looked up by fingerId.
+		int touchIndex = -1;
+		for (int i = 0; i < Input.touchCount; i++)
+		{
+			if (Input.GetTouch(i).fingerId == eventData.pointerId)
+			{
+				touchIndex = i;
+				break;
+			}
+		}
+
+		if (touchIndex > -1)
 		{
 			if (analogData.isActive)
 			{
 				// While the stick is held, a drag from any other finger is refused so the first
 				// finger keeps control.
-				if (Input.GetTouch(eventData.pointerId).fingerId != fingerId)
+				if (eventData.pointerId != fingerId)
 				{
 					eventData.pointerDrag = null;
 					return;
@@ -142,8 +153,8 @@ public class AnalogController : MonoBehaviour, IBeginDragHandler, IDragHandler, 
 			eventData.pointerDrag = gameObject;
 			prevStatus = analogData.isActive;
 			analogData.isActive = true;
-			fingerId = Input.GetTouch(eventData.pointerId).fingerId;
-			currPointerId = eventData.pointerId;
+			fingerId = eventData.pointerId;
+			currPointerId = touchIndex;
 			firstTouchPos = Input.GetTouch(currPointerId).position * Values.instance.Scale;
 		}
 		else

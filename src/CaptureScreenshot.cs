@@ -155,6 +155,10 @@ public class CaptureScreenshot : MonoBehaviour
         // ReadPixels reads from the active render target, which GPUScale has just set to the
         // scaled image, so it must follow that call.
         result.ReadPixels(texR, 0, 0, true);
+        // The scaled image is read, so its render target is unbound and released.
+        RenderTexture rtt = RenderTexture.active;
+        RenderTexture.active = null;
+        Destroy(rtt);
         return result;
     }
     static void GPUScale(Texture2D src, int width, int height, FilterMode fmode)

@@ -823,12 +823,12 @@ public class GameManager : MonoBehaviour
 
     /// <summary>
     /// Sends off-camera squares worth more than 1 point back to the waiting pool, clearing large
-    /// drops when the player is born or dies. Reparenting while indexing forward skips the child
-    /// that shifts into slot i.
+    /// drops when the player is born or dies. Indexing backward, so reparenting a child shifts none
+    /// still to be checked.
     /// </summary>
     private void PlayerHero_OnPlayerDied()
     {
-        for (int i = 0; i < squarecikler.transform.childCount; i++)
+        for (int i = squarecikler.transform.childCount - 1; i >= 0; i--)
         {
             if (!FollowingCamera.instance.IsInsideOfCamera2D(squarecikler.transform.GetChild(i).position) && squarecikler.transform.GetChild(i).gameObject.GetComponent<Squarecik>().point > 1)
             {

@@ -132,7 +132,7 @@ public class SettingsScreen : MonoBehaviour
 
         dpadRightToggle.onValueChanged.AddListener(delegate (bool isOn)
         {
-            Color c = dpadLeftTitle.color;
+            Color c = dpadRightTitle.color;
 
             if (isOn)
             {
@@ -149,7 +149,7 @@ public class SettingsScreen : MonoBehaviour
 
         swipeToggle.onValueChanged.AddListener(delegate (bool isOn)
         {
-            Color c = dpadLeftTitle.color;
+            Color c = swipeToggleTitle.color;
 
             if (isOn)
             {

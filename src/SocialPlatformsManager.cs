@@ -63,12 +63,15 @@ public class SocialPlatformsManager : MonoBehaviour
 
 #if UNITY_EDITOR
         scoreLeaderboardID = "YOUR_SCORE_LEADERBOARD_ID";
+        killLeaderboardID = "YOUR_KILL_LEADERBOARD_ID";
         timeInBoardLeaderboardID = "YOUR_TIME_LEADERBOARD_ID";
 #elif UNITY_ANDROID
         scoreLeaderboardID = "YOUR_SCORE_LEADERBOARD_ID";
+        killLeaderboardID = "YOUR_KILL_LEADERBOARD_ID";
         timeInBoardLeaderboardID = "YOUR_TIME_LEADERBOARD_ID";
 #elif UNITY_IOS
         scoreLeaderboardID = "";
+        killLeaderboardID = "";
         timeInBoardLeaderboardID = "";
 #endif
 
@@ -104,21 +107,21 @@ public class SocialPlatformsManager : MonoBehaviour
     {
         if (!IsAuthenticated) return;
 
-        Social.ReportScore(score, scoreLeaderboardID, sended => { });
+        Social.ReportScore(score, scoreLeaderboardID, sended => { if (callback != null) callback(sended); });
     }
 
     public void SendTimeInBoard(int seconds, Action<bool> callback = null)
     {
         if (!IsAuthenticated) return;
 
-        Social.ReportScore(seconds, timeInBoardLeaderboardID, sended => { });
+        Social.ReportScore(seconds, timeInBoardLeaderboardID, sended => { if (callback != null) callback(sended); });
     }
 
     public void SendBestKill(int killCount, Action<bool> callback = null)
     {
         if (!IsAuthenticated) return;
 
-        Social.ReportScore(killCount, killLeaderboardID, sended => { });
+        Social.ReportScore(killCount, killLeaderboardID, sended => { if (callback != null) callback(sended); });
     }
 
     #endregion

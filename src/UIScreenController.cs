@@ -99,6 +99,10 @@ public class UIScreenController : MonoBehaviour {
         EventManager.OnOpenEntities -= OpenEntities;
     }
 
+    void OnDestroy () {
+        AndroidSocialGate.OnShareIntentCallback -= AndroidSocialGate_OnShareIntentCallback;
+    }
+
     void Start () {
 
         facebookPageURL = "https://www.facebook.com/example-studio-page";
@@ -278,7 +282,9 @@ public class UIScreenController : MonoBehaviour {
     IEnumerator ShareHighscoreWithSS(){
         MNP.ShowPreloader(LanguageHandler.language.shareLoading.title, LanguageHandler.language.shareLoading.message);
         // Subscribed before capturing so the share result hides the preloader. The handler removes
-        // itself, so it runs once per share.
+        // itself, so it runs once per share; a share that never calls back leaves it subscribed
+        // once, until this controller is destroyed.
+        AndroidSocialGate.OnShareIntentCallback -= AndroidSocialGate_OnShareIntentCallback;
         AndroidSocialGate.OnShareIntentCallback += AndroidSocialGate_OnShareIntentCallback;
         yield return StartCoroutine (CaptureScreenshot.instance.TakeScreenshotCoroutine ());
         UM_ShareUtility.ShareMedia (LanguageHandler.language.share.caption, string.Format(LanguageHandler.language.share.bestScore, ScoreManager.instance.Highscore) + " " + storePageURL, CaptureScreenshot.instance.screenshotTexture);

@@ -1,6 +1,7 @@
 using System.Linq;
 using StandIn;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
@@ -35,7 +36,23 @@ public class RoundTests : GameTest
         Assert.Equal(LanguageHandler.language.loading.joining, message.text);
         Assert.Equal(-1, Values.instance.PlayerIndex);
 
-        Do("wait 1.5");
+        // AIs near the spawn spot move away with their hammers on the same side.
+        int moved = 0;
+        while (Values.instance.PlayerIndex == -1)
+        {
+            AIHero[] ais = LiveAIs();
+            Vector3[] at = ais.Select(a => a.transform.position).ToArray();
+            Vector3[] swing = ais.Select(a => a.hammer.transform.position - a.transform.position).ToArray();
+            Host.Step();
+            for (int i = 0; i < ais.Length; i++)
+                if ((ais[i].transform.position - at[i]).magnitude > 1)
+                {
+                    moved++;
+                    Assert.True((ais[i].hammer.transform.position - ais[i].transform.position - swing[i]).magnitude < swing[i].magnitude);
+                }
+        }
+        Assert.True(moved > 0);
+        Do("wait 0.1");
         PlayerHero player = Player;
         Assert.Equal(UIScreenType.Game, Screen);
         Assert.True(player.enabled && !player.isDead);
@@ -61,6 +78,16 @@ public class RoundTests : GameTest
         Vector3 stop = player.transform.position;
         Do("wait 0.5");
         Assert.Equal(stop, player.transform.position);
+
+        // Finger 1 takes the stick after finger 0 has lifted, so its touch is the first in the list.
+        AnalogController stick = Object.FindObjectsOfType<AnalogController>().First(s => s.name == "RightStick");
+        PointerEventData data = new PointerEventData { pointerId = 1, pointerEnter = stick.gameObject };
+        Input.touchList.Add(new Touch { fingerId = 1 });
+        stick.OnBeginDrag(data);
+        Input.touchList[0] = new Touch { fingerId = 1, position = new Vector2(0, 100) };
+        stick.OnDrag(data);
+        Do("wait 1");
+        Assert.True(player.transform.position.y > stop.y + 3);
     }
 
     [Fact]
@@ -131,7 +158,15 @@ public class RoundTests : GameTest
         PlayerHero player = Play();
         Strike(player, LiveAIs()[0]);
         int rank = ScoreManager.instance.LastRank;
+        // Large squares just off screen, side by side in the live pool, all go back to waiting.
+        Squarecik[] large = LiveSquares().Take(3).ToArray();
+        for (int i = 0; i < large.Length; i++)
+        {
+            large[i].Initialize(4, 0.25f, Color.white);
+            large[i].transform.position = FollowingCamera.instance.GetPositionAt2D() + new Vector3(i, 10, 0);
+        }
         Strike(LiveAIs()[0], player);
+        Assert.All(large, s => Assert.Same(GameManager.instance.waitingSquarecikler, s.transform.parent));
 
         Assert.True(player.isDead);
         Assert.Equal(-1, Values.instance.PlayerIndex);
