@@ -106,7 +106,7 @@ public class CaptureScreenshot : MonoBehaviour
             {
                 // Blends by icon alpha: 0 keeps the screen pixel, 1 replaces it, and 0.5 averages
                 // the two. The RGB24 target keeps no alpha.
-                screenshotWithLogoTexture.SetPixel(paddingX + x, paddingY + y, Color.Lerp(screenshotWithLogoTexture.GetPixel(paddingX + x, paddingY + y), iconPixels[x][y], iconPixels[x][y].a / 1.0f));
+                screenshotWithLogoTexture.SetPixel(paddingX + x, paddingY + y, Color.Lerp(screenshotWithLogoTexture.GetPixel(paddingX + x, paddingY + y), iconPixels[x][y], iconPixels[x][y].a));
             }
         }
 

@@ -58,7 +58,7 @@ public class FollowingCamera : MonoBehaviour
 		// Orthographic height is twice orthographicSize; width is height times aspect, e.g. size 5
 		// on 1920x1080 gives 10 by about 17.8.
 		float camHeight = cam.orthographicSize * 2;
-		float screenAspect = (float)Screen.width / (float)Screen.height;
+		float screenAspect = (float)Screen.width / Screen.height;
 		camBound = new Bounds(cam.transform.position, new Vector3(camHeight 
 			* screenAspect, camHeight, 0));
 	}
@@ -68,7 +68,7 @@ public class FollowingCamera : MonoBehaviour
 		// Same view box scaled by LODDistance, so a value of 2 doubles both width and height
 		// around the camera.
 		float camHeight = cam.orthographicSize * 2 * Values.instance.LODDistance;
-		float screenAspect = (float)Screen.width / (float)Screen.height;
+		float screenAspect = (float)Screen.width / Screen.height;
 		LODBound = new Bounds(cam.transform.position, new Vector3(camHeight 
 			* screenAspect, camHeight, 0));
 	}
@@ -76,7 +76,7 @@ public class FollowingCamera : MonoBehaviour
 	public void OrthographicBoundsForLODZero()
 	{
 		float camHeight = cam.orthographicSize * 2 * Values.instance.LOD0Distance;
-		float screenAspect = (float)Screen.width / (float)Screen.height;
+		float screenAspect = (float)Screen.width / Screen.height;
 		LOD0Bound = new Bounds(cam.transform.position, new Vector3(camHeight 
 			* screenAspect, camHeight, 0));
 	}

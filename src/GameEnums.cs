@@ -21,13 +21,6 @@ public enum AnalogType {
   Right = 1,
 }
 
-public enum SpawnEdge {
-  Up = 0,
-  Down = 1,
-  Left = 2,
-  Right = 3,
-}
-
 public enum ToggleMode {
   On = 0,
   Off = 1,

@@ -515,7 +515,6 @@ public class GameManager : MonoBehaviour
             if (diedHero.HeroType != HeroType.Player)
             {
                 Vector3 newPosition;
-                SpawnEdge spawnEdge = SpawnEdge.Up;
                 int point = Values.instance.MinimumPlayerMass;
 
                 if (Values.instance.PlayerIndex != -1)

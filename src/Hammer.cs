@@ -93,9 +93,7 @@ public class Hammer : MonoBehaviour
 
     float CalculateMass(float point, float scale)
     {
-        float calculated = scale + (1 - minScale) * (point / Values.instance.MaximumPlayerMass);
-
-        return calculated;
+        return scale + (1 - minScale) * (point / Values.instance.MaximumPlayerMass);
     }
 
     float CalculateMassNew(float point)

@@ -16,9 +16,8 @@ public class LanguageHandler
 
     public static void InitializeLanguage()
     {
-        LanguageWrapper languages = new LanguageWrapper();
         // Requires a "languages" TextAsset under Resources. The cast yields null if it is missing.
-        languages = JsonUtility.FromJson<LanguageWrapper>((Resources.Load("languages") as TextAsset).text);
+        LanguageWrapper languages = JsonUtility.FromJson<LanguageWrapper>((Resources.Load("languages") as TextAsset).text);
 
         // Fixed to English regardless of the device language.
         SystemLanguage systemLanguage = SystemLanguage.English;

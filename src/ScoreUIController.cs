@@ -50,7 +50,6 @@ public class ScoreUIController : MonoBehaviour
         }
 
         // Fill list
-        bool found = false;
         for (int i = 0; i < scoreList.Count; i++)
         {
             // Fill list items
@@ -80,8 +79,6 @@ public class ScoreUIController : MonoBehaviour
 
                 // Zooms the camera out as the player's score grows.
                 SetCameraSize(scoreList[i].score);
-
-                found = true;
             }
         }
     }

@@ -101,8 +101,7 @@ public class SkinHandler : MonoBehaviour
 		{
 			// Swaps the first sprite whose name contains "default" into index 0, which
 			// SkinListView shows first. Any later match is ignored.
-			string n = skins[i].name;
-			if (n.Contains("default"))
+			if (skins[i].name.Contains("default"))
 			{
 				Sprite tempSprite = skins[0];
 				skins[0] = skins[i];
