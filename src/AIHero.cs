@@ -70,7 +70,7 @@ public class AIHero : Hero
         // The int Range excludes its upper bound, so the +1 lets Jump2Angle be drawn.
         aiType = (AIType)UnityEngine.Random.Range((int)AIType.Beyond360, (int)AIType.Jump2Angle + 1);
 
-        targetAttackAngle = UnityEngine.Random.Range((int)0, 360);
+        targetAttackAngle = UnityEngine.Random.Range(0, 360);
         // Maximum distance moved per Move call, not scaled by deltaTime.
         speed = UnityEngine.Random.Range(0.25f, 1f) * Values.instance.HeroSpeedMul;
         targetPos = GameManager.instance.GetRandomPositionInMap();
@@ -89,7 +89,7 @@ public class AIHero : Hero
         while (true)
         {
             yield return new WaitForSeconds(UnityEngine.Random.Range(0f, .5f));
-            attackAngle = UnityEngine.Random.Range((int)0, 360);
+            attackAngle = UnityEngine.Random.Range(0, 360);
 
             base.Attack(new Vector2(Mathf.Cos(attackAngle), Mathf.Sin(attackAngle)));
         }
@@ -260,18 +260,18 @@ public class AIHero : Hero
     {
         target = GameManager.instance.GetClosest(transform.position);
 
-        float a = UnityEngine.Random.Range(0, 360);
-        float d = UnityEngine.Random.Range(-Values.instance.HammerHitRange / 3, Values.instance.HammerHitRange / 3);
-        closeRange = new Vector3(d * Mathf.Cos(Mathf.Deg2Rad * (a)), d * Mathf.Sin(Mathf.Deg2Rad * (a)));
+        float angle = UnityEngine.Random.Range(0, 360);
+        float distance = UnityEngine.Random.Range(-Values.instance.HammerHitRange / 3, Values.instance.HammerHitRange / 3);
+        closeRange = new Vector3(distance * Mathf.Cos(Mathf.Deg2Rad * angle), distance * Mathf.Sin(Mathf.Deg2Rad * angle));
     }
 
     public void Locate(Vector3 pos)
     {
         // Keeps the hammer's offset. Moving from (0,0) with the hammer at (1,0) to (5,5) puts the
         // hammer at (6,5).
-        Vector3 e = hammer.transform.position - transform.position;
+        Vector3 offset = hammer.transform.position - transform.position;
         transform.position = pos;
-        hammer.transform.position = pos + e;
+        hammer.transform.position = pos + offset;
     }
 
     enum AIType

@@ -291,7 +291,7 @@ public class UIScreenController : MonoBehaviour {
         MNP.HidePreloader();
     }
 
-    void AndroidSocialGate_OnShareIntentCallback (bool arg1, string arg2) {
+    void AndroidSocialGate_OnShareIntentCallback (bool status, string package) {
         AndroidSocialGate.OnShareIntentCallback -= AndroidSocialGate_OnShareIntentCallback;
         MNP.HidePreloader();
     }
